@@ -8,7 +8,6 @@ using GeneXus.Http;
 using System.Xml.Serialization;
 using GeneXus.WebControls;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Data.NTier;
 namespace GeneXus.Programs
 {

@@ -321,47 +321,6 @@ namespace GeneXus.Programs {
       pr_default.close(0);
    }
 
-   private short AV14FEIDDocTipoCFE ;
-   private short AV56FERespuestaConfirmada ;
-   private short AV42SucursalCodDgiSuc ;
-   private short A4FEIDDocTipoCFE ;
-   private short nDonePA ;
-   private short gxcookieaux ;
-   private int gxdynajaxindex ;
-   private string AV18FECabEstadoFactura ;
-   private string AV57FEEstadoEntreEmpresas ;
-   private string GX_FocusControl ;
-   private string A103FECabEstadoFactura ;
-   private string A232FEEstadoEntreEmpresas ;
-   private string GXKey ;
-   private string chkavSoloconerror_Internalname ;
-   private string GXCCtl ;
-   private string cmbavFeiddoctipocfe_Internalname ;
-   private string gxwrpcisep ;
-   private bool AV32ComprobantesExternos ;
-   private bool n4FEIDDocTipoCFE ;
-   private bool n103FECabEstadoFactura ;
-   private bool n232FEEstadoEntreEmpresas ;
-   private GxStringCollection gxdynajaxctrlcodr ;
-   private GxStringCollection gxdynajaxctrldescr ;
-   private GXCombobox cmbavFeiddoctipocfe ;
-   private GXCombobox cmbavComprobantesexternos ;
-   private GXCombobox cmbavFerespuestaconfirmada ;
-   private GXCombobox dynavSucursalcoddgisuc ;
-   private GXCombobox cmbavFecabestadofactura ;
-   private GXCheckbox chkavSoloconerror ;
-   private GXCombobox cmbavFeestadoentreempresas ;
-   private GXCheckbox chkavError ;
-   private GXCheckbox chkFERespuestaConfirmada ;
-   private GXCombobox cmbFEIDDocTipoCFE ;
-   private GXCombobox cmbFECabEstadoFactura ;
-   private GXCombobox cmbFEEstadoEntreEmpresas ;
-   private GXCheckbox chkFECabSuperaTope ;
-   private GeneXus.Data.NTier.IDataStoreProvider pr_default ;
-   private short[] H001F2_A320SucursalCodDgiSuc ;
-   private string[] H001F2_A317SucursalNombre ;
-   private SdtContext AV6Context ;
-   private string sGXsfl_109_idx ;
    }
 
 }

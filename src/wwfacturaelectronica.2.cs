@@ -2,7 +2,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Programs
 {
-    public class wwfacturaelectronica : GeneXus.Http.GXDataArea, System.Web.SessionState.IRequiresSessionState
+    public partial class wwfacturaelectronica : GeneXus.Http.GXDataArea, System.Web.SessionState.IRequiresSessionState
     {
         protected void RF1F2()
         {

@@ -1,8 +1,6 @@
 using System;
 using GeneXus.XML;
-using GeneXus.Services;
 using System.Xml.Serialization;
-using GeneXus.Search;
 using GeneXus.Utils;
 using GeneXus.Programs;
 

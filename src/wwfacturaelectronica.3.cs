@@ -1,11 +1,9 @@
 using GeneXus.Http;
 using GeneXus.Application;
 using GeneXus.Encryption;
-using GeneXus.Http.Client;
 using GeneXus.Http.Server;
 using GeneXus.Utils;
 using GeneXus.Data;
-using GeneXus.Data.Types;
 using System;
 using System.Web.SessionState;
 using System.Web.Security;

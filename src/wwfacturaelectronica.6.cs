@@ -1,17 +1,13 @@
 using System;
 using System.Data.SqlTypes;
-using GeneXus.Mime;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Reorg;
 using GeneXus.Configuration;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.WebControls;
-using GeneXus.Artech.Util;
-using GxEncryptionKey=GeneXus.Artech.Security.Key;
 namespace GeneXus.Programs {
    public partial class wwfacturaelectronica : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

@@ -1,15 +1,9 @@
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Resources;
-using GeneXus.Search;
 using GeneXus.Utils;
 using GeneXus.Web;
-using GeneXus.Web.Security;
 using GeneXus.Http;
-using GeneXus.Wrapper;
 using System.ServiceModel;
 
 namespace GeneXus.Programs {

@@ -7,18 +7,15 @@ using System.Xml.Serialization;
 using System.Security;
 using System.Web;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Reorg;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.WebControls;
 using GeneXus.XML;
-using GxClasses.Web;
 namespace GeneXus.Programs {
    public partial class wwfacturaelectronica : GXDataArea, System.Web.SessionState.IRequiresSessionState {
       /// <summary>
@@ -73,6 +70,124 @@ namespace GeneXus.Programs {
          // This is set before webExecute, so the setting is already in force while the page runs.
          isStatic = false;
          webExecute();
+      }
+
+      public override void webExecute( )
+      {
+         createObjects();
+         initialize();
+         initialize_properties();
+         gxfirstwebparm = GetNextPar( );
+         if ( StringUtil.StrCmp(gxfirstwebparm, "dyncall") == 0 )
+         {
+            setAjaxCallMode();
+            GXStart( ) ;
+            GXDLVvSUCURSALCODDGISUC1F2( AV6Context) ;
+            cleanup();
+            return  ;
+         }
+         else if ( StringUtil.StrCmp(gxfirstwebparm, "gxajaxNewrow_Grid") == 0 )
+         {
+            setAjaxCallMode();
+            nRC_Grid = (short)(NumberUtil.Val( GetNextPar( ), "."));
+            nGXsfl_109_idx = (short)(NumberUtil.Val( GetNextPar( ), "."));
+            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+            GXStart( ) ;
+            gxnrGrid_newrow( nRC_Grid, nGXsfl_109_idx, sGXsfl_109_idx, AV20GenerarSobre, AV23Imprimir, AV19GenerarCFE, AV15Display, AV59download, AV95enviarPDF, AV35sincronizar, AV82DownloadSobreEE, AV81DownloadSobre, AV98DownloadSobreEEACKSobre, AV97DownloadSobreEEACKCfe, AV84DownloadACKSobre, AV83DownloadACKCfe) ;
+            cleanup();
+            return  ;
+         }
+         AV32ComprobantesExternos = StringUtil.StrToBool( gxfirstwebparm);
+         PA1F2( ) ;
+         STRUP1F0( ) ;
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( context.wjLoc)) && ! wbErr )
+         {
+            EVT1F2( ) ;
+         }
+         Refresh( ) ;
+         cleanup();
+      }
+
+      /// <summary>
+      /// Dispatches the posted event: _EventName names it and, for a grid row, _EventRowId holds
+      /// the row suffix, whose posted values are read before the event runs.
+      /// </summary>
+      protected void EVT1F2( )
+      {
+         sEvt = cgiGet( "_EventName");
+         EvtRowId = cgiGet( "_EventRowId");
+         if ( StringUtil.StrCmp(sEvt, "BUTTON1") == 0 )
+         {
+            E121F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "BUTTONFIRMAR") == 0 )
+         {
+            E151F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "ACEPCOMPROBANTESSINERROR") == 0 )
+         {
+            E131F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "ACEPTATODOSLOSCOMPROBANTES") == 0 )
+         {
+            E141F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "EXPORT") == 0 )
+         {
+            E161F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "BUTTON2") == 0 )
+         {
+            E171F2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "GRID_FIRSTPAGE") == 0 )
+         {
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(sEvt, "GRID_PREVPAGE") == 0 )
+         {
+            subgrid_previouspage( ) ;
+         }
+         else if ( StringUtil.StrCmp(sEvt, "GRID_NEXTPAGE") == 0 )
+         {
+            subgrid_nextpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(sEvt, "GRID_LASTPAGE") == 0 )
+         {
+            subgrid_lastpage( ) ;
+         }
+         else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( EvtRowId)) )
+         {
+            sGXsfl_109_idx = EvtRowId;
+            SubsflControlProps_1092( ) ;
+            A1EmpresaId = (long)(context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", "."));
+            A2FEFechaAlta = context.localUtil.CToD( cgiGet( edtFEFechaAlta_Internalname), 2);
+            A3FECabId = (long)(context.localUtil.CToN( cgiGet( edtFECabId_Internalname), ",", "."));
+            A4FEIDDocTipoCFE = (short)(NumberUtil.Val( cgiGet( cmbFEIDDocTipoCFE_Internalname), "."));
+            A103FECabEstadoFactura = cgiGet( cmbFECabEstadoFactura_Internalname);
+            A157SobreId = (long)(context.localUtil.CToN( cgiGet( edtSobreId_Internalname), ",", "."));
+            A232FEEstadoEntreEmpresas = cgiGet( cmbFEEstadoEntreEmpresas_Internalname);
+            A236SobreEEId = (long)(context.localUtil.CToN( cgiGet( edtSobreEEId_Internalname), ",", "."));
+            A321FEFacturaIdUnico = cgiGet( edtFEFacturaIdUnico_Internalname);
+            switch ( sEvt )
+            {
+               case "vCONSULTARENVIO" : E191F2 (); break;
+               case "vGENERARCFE" : E201F2 (); break;
+               case "vGENERARSOBRE" : E211F2 (); break;
+               case "vENVIARCORREO" : E221F2 (); break;
+               case "vSINCRONIZAR" : E241F2 (); break;
+               case "vDOWNLOAD" : E251F2 (); break;
+               case "SOBREID" : E261F2 (); break;
+               case "vDOWNLOADSOBRE" : E271F2 (); break;
+               case "vDOWNLOADACKSOBRE" : E281F2 (); break;
+               case "vDOWNLOADACKCFE" : E291F2 (); break;
+               case "SOBREEEID" : E301F2 (); break;
+               case "vDOWNLOADSOBREEE" : E311F2 (); break;
+               case "vDOWNLOADSOBREEEACKSOBRE" : E321F2 (); break;
+               case "vDOWNLOADSOBREEEACKCFE" : E331F2 (); break;
+               case "vELIMINAR" : E341F2 (); break;
+            }
+         }
       }
 
       /// <summary>

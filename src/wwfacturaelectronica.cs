@@ -1,27 +1,15 @@
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Storage;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Mime;
 using GeneXus.Metadata;
 using GeneXus.Procedure;
-using GeneXus.Printer;
-using GeneXus.Process;
 using GeneXus.Encryption;
-using GeneXus.Search;
-using GeneXus.Services;
-using GeneXus.Reorg;
 using GeneXus.XML;
 using GeneXus.WebControls;
-using GeneXus.WebServices;
-using GeneXus.WebServices.WssSoapDocumentLiteralJsonClasses;
 using GeneXus.Utils;
 using GeneXus.Programs;
-using GxEncryptionKey = GeneXus.Utils.GxEncryptionKey;
 namespace GeneXus.Programs {
    public partial class wwfacturaelectronica : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

@@ -1,0 +1,18 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Procedure;
+namespace GeneXus.Programs {
+   public class prcborrarmotivos : GXProcedure
+   {
+      public prcborrarmotivos( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( ref long aP0_EmpresaId, ref DateTime aP1_FEFechaAlta, ref long aP2_FECabId )
+      {
+         throw new NotImplementedException("prcborrarmotivos: issue 4 (inter-company envelopes, received vouchers)");
+      }
+   }
+
+}
