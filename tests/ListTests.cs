@@ -46,6 +46,18 @@ namespace Cfe.Tests
       }
 
       [Fact]
+      public void ARowEventReadsItsRowFromThePost( )
+      {
+         Site.Invoice(1, 0);
+         Site.Invoice(2, 0, "SobreId", 44L);
+         Site page = new Site().Get("wwfacturaelectronica.aspx");
+         page.Post("vDOWNLOAD", "0002");
+         Assert.Equal("/adownloadcfe.aspx?1," + System.DateTime.Today.ToString("yyyyMMdd") + ",2", page.Location.OriginalString);
+         page.Get("wwfacturaelectronica.aspx").Post("SOBREID", "0002");
+         Assert.Equal("/wwsobre.aspx?44", page.Location.OriginalString);
+      }
+
+      [Fact]
       public void AProgramNotAuthorizedGoesToNotAuthorized( )
       {
          Site.Sql("DELETE FROM ProgramaAutorizado");
