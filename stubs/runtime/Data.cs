@@ -93,26 +93,19 @@ namespace GeneXus.Data.NTier
    {
       public readonly string Name;
       public readonly string Sql;
-      public readonly bool Update;
       public readonly bool[] Nullable;
 
-      public Cursor( string name, string sql, bool update, params bool[] nullable )
+      public Cursor( string name, string sql, params bool[] nullable )
       {
          Name = name;
          Sql = sql;
-         Update = update;
          Nullable = nullable;
       }
    }
 
    public class ForEachCursor : Cursor
    {
-      public ForEachCursor( string name, string sql, params bool[] nullable ) : base(name, sql, false, nullable) { }
-   }
-
-   public class UpdateCursor : Cursor
-   {
-      public UpdateCursor( string name, string sql, params bool[] nullable ) : base(name, sql, true, nullable) { }
+      public ForEachCursor( string name, string sql, params bool[] nullable ) : base(name, sql, nullable) { }
    }
 
    public interface IFieldGetter
@@ -124,7 +117,6 @@ namespace GeneXus.Data.NTier
       string getString( int i );
       bool getBool( int i );
       DateTime getDateTime( int i );
-      byte[] getBytes( int i );
       bool wasNull( int i );
    }
 
@@ -153,7 +145,6 @@ namespace GeneXus.Data.NTier
       public string getString( int i ) { return wasNull(i) ? "" : Convert.ToString(At(i)); }
       public bool getBool( int i ) { return ! wasNull(i) && Convert.ToBoolean(At(i)); }
       public DateTime getDateTime( int i ) { return wasNull(i) ? DateTime.MinValue : Convert.ToDateTime(At(i)); }
-      public byte[] getBytes( int i ) { return wasNull(i) ? new byte[0] : (byte[])At(i); }
    }
 
    public class DataStoreProvider : IDataStoreProvider
@@ -221,11 +212,6 @@ namespace GeneXus.Data.NTier
             for ( int i = 0; i < values.Count; i++ )
             {
                command.Parameters.AddWithValue("p" + (i + 1), values[i] ?? DBNull.Value);
-            }
-            if ( c.Update )
-            {
-               status[cursor] = (short)(command.ExecuteNonQuery() > 0 ? 0 : 101);
-               return;
             }
             rows[cursor] = new List<object[]>();
             using ( NpgsqlDataReader reader = command.ExecuteReader() )

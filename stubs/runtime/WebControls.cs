@@ -21,28 +21,29 @@ namespace GeneXus.WebControls
       public void addItem( string value, string text, int order ) { items.Add(new KeyValuePair<string, string>(value, text)); }
       public void removeAllItems( ) { items.Clear(); }
 
-      public string getValidValue( string value )
+      static bool Same( string itemValue, string value ) { return itemValue.Trim() == (value ?? "").Trim(); }
+
+      // The item of that value; a pair of nulls when there is none.
+      KeyValuePair<string, string> Find( string value )
       {
          foreach ( KeyValuePair<string, string> item in items )
          {
-            if ( item.Key.Trim() == (value ?? "").Trim() )
+            if ( Same(item.Key, value) )
             {
-               return item.Key;
+               return item;
             }
          }
-         return items.Count > 0 ? items[0].Key : "";
+         return new KeyValuePair<string, string>(null, null);
+      }
+
+      public string getValidValue( string value )
+      {
+         return Find(value).Key ?? (items.Count > 0 ? items[0].Key : "");
       }
 
       public string Description( string value )
       {
-         foreach ( KeyValuePair<string, string> item in items )
-         {
-            if ( item.Key.Trim() == (value ?? "").Trim() )
-            {
-               return item.Value;
-            }
-         }
-         return value;
+         return Find(value).Value ?? value;
       }
 
       public string ToHtml( string value )
@@ -51,7 +52,7 @@ namespace GeneXus.WebControls
          html.Append("<select id=\"" + Name + "\"" + (Enabled == 0 ? " disabled" : " name=\"" + Name + "\"") + ">");
          foreach ( KeyValuePair<string, string> item in items )
          {
-            html.Append("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Key) + "\"" + (item.Key.Trim() == (value ?? "").Trim() ? " selected" : "") + ">" + HttpUtility.HtmlEncode(item.Value) + "</option>");
+            html.Append("<option value=\"" + HttpUtility.HtmlAttributeEncode(item.Key) + "\"" + (Same(item.Key, value) ? " selected" : "") + ">" + HttpUtility.HtmlEncode(item.Value) + "</option>");
          }
          html.Append("</select>");
          if ( Enabled == 0 )
@@ -99,7 +100,7 @@ namespace GeneXus.WebControls
          {
             Titles.Add(title);
             string shown = HttpUtility.HtmlEncode(text);
-            cells.Append("<td>" + (evt == "" ? shown : Submit(name, evt, "", shown)) + "</td>");
+            cells.Append("<td>" + (evt == "" ? shown : GxWebStd.Submit("", evt, "", Row(name), shown)) + "</td>");
          }
       }
 
@@ -109,10 +110,10 @@ namespace GeneXus.WebControls
          if ( visible != 0 )
          {
             Titles.Add(title);
-            string img = "<img src=\"" + HttpUtility.HtmlAttributeEncode(src) + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\">";
+            string img = GxWebStd.Img("", src, tooltip);
             if ( evt != "" )
             {
-               img = Submit(name, evt, tooltip, img);
+               img = GxWebStd.Submit("", evt, tooltip, Row(name), img);
             }
             else if ( link != "" )
             {
@@ -122,11 +123,8 @@ namespace GeneXus.WebControls
          }
       }
 
-      static string Submit( string name, string evt, string tooltip, string content )
-      {
-         string row = name.Substring(name.LastIndexOf('_') + 1);
-         return "<button type=\"submit\" name=\"_EventName\" value=\"" + evt + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\" onclick=\"this.form._EventRowId.value='" + row + "'\">" + content + "</button>";
-      }
+      // The row suffix of a cell's name: "0003" of "vGENERARCFE_0003".
+      static string Row( string name ) { return name.Substring(name.LastIndexOf('_') + 1); }
 
       public string ToHtml( )
       {
@@ -137,12 +135,12 @@ namespace GeneXus.WebControls
    public class GXWebGrid
    {
       readonly List<GXWebRow> rows = new List<GXWebRow>();
-      readonly Dictionary<string, object> properties = new Dictionary<string, object>();
       public int PageSize;
 
       public GXWebGrid( IGxContext context ) { }
 
-      public void AddObjectProperty( string name, object value ) { properties[name] = value; }
+      // Grid properties for a client script; plain HTML needs none of them.
+      public void AddObjectProperty( string name, object value ) { }
       public void AddRow( GXWebRow row ) { rows.Add(row); }
       public int RowCount { get { return rows.Count; } }
 
@@ -174,6 +172,18 @@ namespace GeneXus.WebControls
       public static string Hidden( string name, string value )
       {
          return "<input type=\"hidden\" name=\"" + name + "\" value=\"" + HttpUtility.HtmlAttributeEncode(value) + "\">";
+      }
+
+      // An event: a submit that posts its name in _EventName and, in a grid row, the row suffix in _EventRowId.
+      public static string Submit( string id, string evt, string tooltip, string row, string content )
+      {
+         return "<button type=\"submit\"" + (id == "" ? "" : " id=\"" + id + "\"") + " name=\"_EventName\" value=\"" + evt + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\""
+            + (row == "" ? "" : " onclick=\"this.form._EventRowId.value='" + row + "'\"") + ">" + content + "</button>";
+      }
+
+      public static string Img( string id, string src, string tooltip )
+      {
+         return "<img" + (id == "" ? "" : " id=\"" + id + "\"") + " src=\"" + HttpUtility.HtmlAttributeEncode(src) + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\">";
       }
 
       public static void set_html_headers( IGxContext context, int cache, string charset, string contentType )
@@ -228,14 +238,14 @@ namespace GeneXus.WebControls
       {
          if ( visible != 0 )
          {
-            context.WriteHtmlText("<button type=\"submit\" id=\"" + name + "\" name=\"_EventName\" value=\"" + name + "\">" + HttpUtility.HtmlEncode(caption) + "</button>");
+            context.WriteHtmlText(Submit(name, name, "", "", HttpUtility.HtmlEncode(caption)));
          }
       }
 
       public static void gx_bitmap( IGxContext context, string name, string src, string tooltip, string evt )
       {
-         string img = "<img id=\"" + name + "\" src=\"" + HttpUtility.HtmlAttributeEncode(src) + "\" alt=\"" + tooltip + "\" title=\"" + tooltip + "\">";
-         context.WriteHtmlText(evt == "" ? img : "<button type=\"submit\" name=\"_EventName\" value=\"" + evt + "\">" + img + "</button>");
+         string img = Img(name, src, tooltip);
+         context.WriteHtmlText(evt == "" ? img : Submit("", evt, "", "", img));
       }
 
       public static void gx_hidden_field( IGxContext context, string name, string value )
