@@ -108,6 +108,12 @@ namespace GeneXus.Data.NTier
       public ForEachCursor( string name, string sql, params bool[] nullable ) : base(name, sql, nullable) { }
    }
 
+   // An INSERT, UPDATE or DELETE: it reads no rows.
+   public class UpdateCursor : Cursor
+   {
+      public UpdateCursor( string name, string sql, params bool[] nullable ) : base(name, sql, nullable) { }
+   }
+
    public interface IFieldGetter
    {
       short getShort( int i );
@@ -117,6 +123,7 @@ namespace GeneXus.Data.NTier
       string getString( int i );
       bool getBool( int i );
       DateTime getDateTime( int i );
+      byte[] getBytes( int i );
       bool wasNull( int i );
    }
 
@@ -145,6 +152,7 @@ namespace GeneXus.Data.NTier
       public string getString( int i ) { return wasNull(i) ? "" : Convert.ToString(At(i)); }
       public bool getBool( int i ) { return ! wasNull(i) && Convert.ToBoolean(At(i)); }
       public DateTime getDateTime( int i ) { return wasNull(i) ? DateTime.MinValue : Convert.ToDateTime(At(i)); }
+      public byte[] getBytes( int i ) { return wasNull(i) ? new byte[0] : (byte[])At(i); }
    }
 
    public class DataStoreProvider : IDataStoreProvider
@@ -214,6 +222,12 @@ namespace GeneXus.Data.NTier
                command.Parameters.AddWithValue("p" + (i + 1), values[i] ?? DBNull.Value);
             }
             rows[cursor] = new List<object[]>();
+            if ( c is UpdateCursor )
+            {
+               command.ExecuteNonQuery();
+               status[cursor] = 0;
+               return;
+            }
             using ( NpgsqlDataReader reader = command.ExecuteReader() )
             {
                while ( reader.Read() )
