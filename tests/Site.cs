@@ -19,6 +19,7 @@ namespace Cfe.Tests
       public string Html = "";
       public HttpStatusCode Status;
       public Uri Location;
+      public System.Net.Http.Headers.HttpContentHeaders Headers;
 
       public Site( )
       {
@@ -49,6 +50,7 @@ namespace Cfe.Tests
       {
          Status = response.StatusCode;
          Location = response.Headers.Location;
+         Headers = response.Content.Headers;
          Html = response.Content.ReadAsStringAsync().Result;
          return this;
       }
