@@ -8,22 +8,66 @@ namespace GeneXus.Programs {
    using System.Xml.Serialization;
    using GeneXus.Application;
    using GeneXus.Metadata;
-   using GeneXus.Cryptography;
    using GeneXus.Utils;
    using GeneXus.Data;
+   using GeneXus.Data.NTier;
    using GeneXus.Http;
    using GeneXus.Http.Server;
-   using GeneXus.Http.Client;
-   using GeneXus.Webservice;
    using GeneXus.Procedure;
    using GeneXus.XML;
-   using GeneXus.Search;
-   using GeneXus.Mail;
    using GeneXus.Encryption;
-   using GeneXus.Session;
    using GeneXus.WebControls;
    using System.Web.SessionState;
    public partial class facturaelectronica_bc : GeneXus.Http.GXHttpHandler, IGxSilentTrn {
+      public facturaelectronica_bc( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         initialize();
+      }
+
+      public void LoadKey( Object[] obj )
+      {
+         AnyError = 0;
+         A1EmpresaId = Convert.ToInt64(obj[0]);
+         A2FEFechaAlta = Convert.ToDateTime(obj[1]);
+         A3FECabId = Convert.ToInt64(obj[2]);
+         getEqualNoModal( ) ;
+      }
+
+      public string GetMode( )
+      {
+         return Gx_mode ;
+      }
+
+      public void SetMode( string lMode )
+      {
+         Gx_mode = lMode ;
+      }
+
+      public void Check( )
+      {
+         AnyError = 0;
+         GX_msglist = new msglist();
+         if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+         {
+            insert_Check( ) ;
+         }
+         else if ( StringUtil.StrCmp(Gx_mode, "UPD") == 0 )
+         {
+            update_Check( ) ;
+         }
+         else if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
+         {
+            delete_Check( ) ;
+         }
+      }
+
+      public msglist GetMessages( )
+      {
+         return GX_msglist ;
+      }
+
       protected void getByPrimaryKey( )
       {
          /* Using cursor BC000129 */
@@ -301,6 +345,543 @@ namespace GeneXus.Programs {
       protected void delete_Check( )
       {
          insert_Check();
+      }
+
+      protected void GetKey0173( )
+      {
+         /* Using cursor BC000129 */
+         pr_default.execute(27, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId});
+         if ( (pr_default.getStatus(27) != 101) )
+         {
+            RcdFound73 = 1;
+         }
+         else
+         {
+            RcdFound73 = 0;
+         }
+         pr_default.close(27);
+      }
+
+      protected void ZM0173( short GX_JID )
+      {
+         /* The old values serve a save only, and this component does not save. */
+      }
+
+      protected void standaloneModal( )
+      {
+         /* No attribute takes a default value. */
+      }
+
+      protected void Load0173( )
+      {
+         /* No attribute is computed on load. */
+      }
+
+      protected void InitializeNonKey0173( )
+      {
+         A315FEQRImageName = "";
+         A422FEPDFType = "";
+         A316FEQRImageType = "";
+         A421FEPDFName = "";
+         A157SobreId = 0;
+         A236SobreEEId = 0;
+         A4FEIDDocTipoCFE = 0;
+         A5FEIDDocSerie = "";
+         A6FEIDDocNro = 0;
+         A7FEIDDocFchEmis = DateTime.MinValue;
+         A8FEIDDocTipoTraslado = 0;
+         A9FEIDDocPeriodoDesde = DateTime.MinValue;
+         A10FEIDDocPeriodoHasta = DateTime.MinValue;
+         A11FEIDDocMntBruto = 0;
+         A12FEIDDocFmaPago = 0;
+         A13FEIDDocFchVenc = DateTime.MinValue;
+         A311FEIDDocClauVenta = "";
+         A312FEIDDocModVenta = 0;
+         A313FEIDDocViaTransp = 0;
+         A435FEIDDocInfoAdicionalDoc = "";
+         A14FEEMIRUCEmisor = 0;
+         A15FEEMIRznSoc = "";
+         A16FEEMINomComercial = "";
+         A17FEEMIGiroEmis = "";
+         A19FEEMICorreoEmisor = "";
+         A20FEEMIEmiSucursal = "";
+         A21FEEMICdgDGISucur = 0;
+         A22FEEMIDomFiscal = "";
+         A23FEEMICiudad = "";
+         A24FEEMIDepartamento = "";
+         A436FEEMIInfoAdicionalEmisor = "";
+         A25FERECTipoDocRecep = 0;
+         A26FERECCodPaisRecep = "";
+         A27FERECDocRecep = "";
+         A28FERECRznSocRecep = "";
+         A29FERECDirRecep = "";
+         A30FERECCiudadRecep = "";
+         A31FERECDeptoRecep = "";
+         A296FERECPaisRecep = "";
+         A32FERECCP = "";
+         A33FERECInfoAdicional = "";
+         A297FERECLugarDestEnt = "";
+         A298FERECCompraId = "";
+         A34FETOTTpoMoneda = "";
+         A35FETOTTpoCambio = 0;
+         A36FETOTMntNoGrv = 0;
+         A37FETOTMntExpoyAsim = 0;
+         A38FETOTMntImpuestoPerc = 0;
+         A39FETOTMntIVaenSusp = 0;
+         A40FETOTMntNetoIvaTasaMin = 0;
+         A41FETOTMntNetoIVATasaBasica = 0;
+         A42FETOTMntNetoIVAOtra = 0;
+         A43FETOTIVATasaMin = 0;
+         A44FETOTIVATasaBasica = 0;
+         A45FETOTMntIVATasaMin = 0;
+         A46FETOTMntIVATasaBasica = 0;
+         A47FETOTMntIVAOtra = 0;
+         A48FETOTMntTotal = 0;
+         A49FETOTMntTotRetenido = 0;
+         A433FETOTMntTotCredFisc = 0;
+         A50FETOTCantLinDet = 0;
+         A54FETOTMontoNF = 0;
+         A55FETOTMntPagar = 0;
+         A102FECabTmstFirma = DateTime.MinValue;
+         A103FECabEstadoFactura = "";
+         A224FECabAptaResumen = 0;
+         A104FECabFechaResumen = DateTime.MinValue;
+         A225FECabSuperaTope = 0;
+         A105FECAEDnro = 0;
+         A106FECAEHnro = 0;
+         A107FECAENA = 0;
+         A108FECAEFA = DateTime.MinValue;
+         A109FECAEFVD = DateTime.MinValue;
+         A403FECFRucEmisor = 0;
+         A404FECFTipoDocMdte = 0;
+         A405FECFPais = "";
+         A406FECFDocMdte = "";
+         A407FECFNombreMdte = "";
+         A154FEError = "";
+         A156FEXMLFirmadoSinSobre = "";
+         A209FEXMLFirmadoSinSobreAdenda = "";
+         A340FENroOrdId = 0;
+         A341FENroOrdIdEE = 0;
+         A179FEAdenda = "";
+         A180FECorreoReceptor = "";
+         A231FEHash = "";
+         A259FEQRLink = "";
+         A232FEEstadoEntreEmpresas = "";
+         A310FEFacturaEsExterna = 0;
+         A426FECorreoReceptorPDF = "";
+         A427FECorreoReceptorPDFEnviado = 0;
+         A428FECorreoReceptorMailMensajeID = "";
+         A321FEFacturaIdUnico = "";
+         A324FEFacturaSincronizada = 0;
+         A493FEFacturaSincornizadaInstalaci = 0;
+         A344FEFinInterfase = 0;
+         A378FEIDUnico = "";
+         A384FERespuestaConfirmada = false;
+         A494FECompSolucionado = 0;
+         A495FEIDDocOriginalTipoCFE = 0;
+         A496FEIDDocOriginalSerie = "";
+         A497FEIDDocOriginalNro = 0;
+         A314FEQRImage = new byte[0];
+         A420FEPDF = new byte[0];
+         A314FEQRImage_Filetype = "";
+         A420FEPDF_Filetype = "";
+         A314FEQRImage_Filename = "";
+         A420FEPDF_Filename = "";
+      }
+
+      /* The rules the invoice rests on: its company and the envelopes it names exist, its type and states are values of their domains. */
+      protected void CONFIRM_010( )
+      {
+         /* Using cursor BC00012 */
+         pr_default.execute(0, new Object[] {A1EmpresaId});
+         if ( (pr_default.getStatus(0) == 101) )
+         {
+            GX_msglist.addItem("No existe 'Empresa'.", 1, "EMPRESAID");
+            AnyError = 1;
+         }
+         pr_default.close(0);
+         if ( ! (0==A157SobreId) )
+         {
+            /* Using cursor BC00013 */
+            pr_default.execute(1, new Object[] {A1EmpresaId, A157SobreId});
+            if ( (pr_default.getStatus(1) == 101) )
+            {
+               GX_msglist.addItem("No existe 'Sobre'.", 1, "SOBREID");
+               AnyError = 1;
+            }
+            pr_default.close(1);
+         }
+         if ( ! (0==A236SobreEEId) )
+         {
+            /* Using cursor BC00014 */
+            pr_default.execute(2, new Object[] {A1EmpresaId, A236SobreEEId});
+            if ( (pr_default.getStatus(2) == 101) )
+            {
+               GX_msglist.addItem("No existe 'Sobre EE'.", 1, "SOBREEEID");
+               AnyError = 1;
+            }
+            pr_default.close(2);
+         }
+         if ( ! ( ( A4FEIDDocTipoCFE == 101 ) || ( A4FEIDDocTipoCFE == 102 ) || ( A4FEIDDocTipoCFE == 103 ) ||
+              ( A4FEIDDocTipoCFE == 111 ) || ( A4FEIDDocTipoCFE == 112 ) || ( A4FEIDDocTipoCFE == 113 ) ||
+              ( A4FEIDDocTipoCFE == 181 ) || ( A4FEIDDocTipoCFE == 182 ) || ( A4FEIDDocTipoCFE == 201 ) ||
+              ( A4FEIDDocTipoCFE == 202 ) || ( A4FEIDDocTipoCFE == 203 ) || ( A4FEIDDocTipoCFE == 211 ) ||
+              ( A4FEIDDocTipoCFE == 212 ) || ( A4FEIDDocTipoCFE == 213 ) || ( A4FEIDDocTipoCFE == 281 ) ||
+              ( A4FEIDDocTipoCFE == 282 ) || ( A4FEIDDocTipoCFE == 121 ) || ( A4FEIDDocTipoCFE == 122 ) ||
+              ( A4FEIDDocTipoCFE == 123 ) || ( A4FEIDDocTipoCFE == 124 ) || ( A4FEIDDocTipoCFE == 221 ) ||
+              ( A4FEIDDocTipoCFE == 222 ) || ( A4FEIDDocTipoCFE == 223 ) || ( A4FEIDDocTipoCFE == 224 ) ||
+              ( A4FEIDDocTipoCFE == 131 ) || ( A4FEIDDocTipoCFE == 132 ) || ( A4FEIDDocTipoCFE == 133 ) ||
+              ( A4FEIDDocTipoCFE == 141 ) || ( A4FEIDDocTipoCFE == 142 ) || ( A4FEIDDocTipoCFE == 143 ) ||
+              (0==A4FEIDDocTipoCFE) ) )
+         {
+            GX_msglist.addItem("Campo Tipo CFE fuera de rango", 1, "FEIDDOCTIPOCFE");
+            AnyError = 1;
+         }
+         if ( ! ( ( StringUtil.StrCmp(A103FECabEstadoFactura, "PF") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "FS") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "PS") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "CT") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "AE") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "CE") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "BE") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "BS") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "ER") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "SL") == 0 ) ||
+              ( StringUtil.StrCmp(A103FECabEstadoFactura, "CA") == 0 ) ||
+              String.IsNullOrEmpty(StringUtil.RTrim( A103FECabEstadoFactura)) ) )
+         {
+            GX_msglist.addItem("Campo Estado Factura fuera de rango", 1, "FECABESTADOFACTURA");
+            AnyError = 1;
+         }
+         if ( ! ( ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "NA") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "FS") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "PS") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "PE") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "AE") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "BE") == 0 ) ||
+              ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "BS") == 0 ) ||
+              String.IsNullOrEmpty(StringUtil.RTrim( A232FEEstadoEntreEmpresas)) ) )
+         {
+            GX_msglist.addItem("Campo Estado Entre Empresas fuera de rango", 1, "FEESTADOENTREEMPRESAS");
+            AnyError = 1;
+         }
+      }
+
+      public override void initialize( )
+      {
+         Gx_mode = "";
+         GX_msglist = new msglist();
+         pr_default = new DataStoreProvider(context, new facturaelectronica_bc__default(),
+            new Object[][] {
+                new Object[] {
+               }
+               , new Object[] {
+               }
+               , new Object[] {
+               }
+               , null, null, null, null, null, null, null, null, null, null, null, null
+               , null, null, null, null, null, null, null, null, null, null, null, null
+               , new Object[] {
+               BC000129_A1EmpresaId = new long[1], BC000129_A2FEFechaAlta = new DateTime[1],
+               BC000129_A3FECabId = new long[1], BC000129_A315FEQRImageName = new string[1],
+               BC000129_n315FEQRImageName = new bool[1], BC000129_A422FEPDFType = new string[1],
+               BC000129_n422FEPDFType = new bool[1], BC000129_A316FEQRImageType = new string[1],
+               BC000129_n316FEQRImageType = new bool[1], BC000129_A421FEPDFName = new string[1],
+               BC000129_n421FEPDFName = new bool[1], BC000129_A157SobreId = new long[1],
+               BC000129_n157SobreId = new bool[1], BC000129_A236SobreEEId = new long[1],
+               BC000129_n236SobreEEId = new bool[1], BC000129_A4FEIDDocTipoCFE = new short[1],
+               BC000129_n4FEIDDocTipoCFE = new bool[1], BC000129_A5FEIDDocSerie = new string[1],
+               BC000129_n5FEIDDocSerie = new bool[1], BC000129_A6FEIDDocNro = new int[1],
+               BC000129_n6FEIDDocNro = new bool[1], BC000129_A7FEIDDocFchEmis = new DateTime[1],
+               BC000129_n7FEIDDocFchEmis = new bool[1], BC000129_A8FEIDDocTipoTraslado = new short[1],
+               BC000129_n8FEIDDocTipoTraslado = new bool[1], BC000129_A9FEIDDocPeriodoDesde = new DateTime[1],
+               BC000129_n9FEIDDocPeriodoDesde = new bool[1], BC000129_A10FEIDDocPeriodoHasta = new DateTime[1],
+               BC000129_n10FEIDDocPeriodoHasta = new bool[1], BC000129_A11FEIDDocMntBruto = new short[1],
+               BC000129_n11FEIDDocMntBruto = new bool[1], BC000129_A12FEIDDocFmaPago = new short[1],
+               BC000129_n12FEIDDocFmaPago = new bool[1], BC000129_A13FEIDDocFchVenc = new DateTime[1],
+               BC000129_n13FEIDDocFchVenc = new bool[1], BC000129_A311FEIDDocClauVenta = new string[1],
+               BC000129_n311FEIDDocClauVenta = new bool[1], BC000129_A312FEIDDocModVenta = new short[1],
+               BC000129_n312FEIDDocModVenta = new bool[1], BC000129_A313FEIDDocViaTransp = new short[1],
+               BC000129_n313FEIDDocViaTransp = new bool[1], BC000129_A435FEIDDocInfoAdicionalDoc = new string[1],
+               BC000129_n435FEIDDocInfoAdicionalDoc = new bool[1], BC000129_A14FEEMIRUCEmisor = new long[1],
+               BC000129_n14FEEMIRUCEmisor = new bool[1], BC000129_A15FEEMIRznSoc = new string[1],
+               BC000129_n15FEEMIRznSoc = new bool[1], BC000129_A16FEEMINomComercial = new string[1],
+               BC000129_n16FEEMINomComercial = new bool[1], BC000129_A17FEEMIGiroEmis = new string[1],
+               BC000129_n17FEEMIGiroEmis = new bool[1], BC000129_A19FEEMICorreoEmisor = new string[1],
+               BC000129_n19FEEMICorreoEmisor = new bool[1], BC000129_A20FEEMIEmiSucursal = new string[1],
+               BC000129_n20FEEMIEmiSucursal = new bool[1], BC000129_A21FEEMICdgDGISucur = new short[1],
+               BC000129_n21FEEMICdgDGISucur = new bool[1], BC000129_A22FEEMIDomFiscal = new string[1],
+               BC000129_n22FEEMIDomFiscal = new bool[1], BC000129_A23FEEMICiudad = new string[1],
+               BC000129_n23FEEMICiudad = new bool[1], BC000129_A24FEEMIDepartamento = new string[1],
+               BC000129_n24FEEMIDepartamento = new bool[1], BC000129_A436FEEMIInfoAdicionalEmisor = new string[1],
+               BC000129_n436FEEMIInfoAdicionalEmisor = new bool[1], BC000129_A25FERECTipoDocRecep = new short[1],
+               BC000129_n25FERECTipoDocRecep = new bool[1], BC000129_A26FERECCodPaisRecep = new string[1],
+               BC000129_n26FERECCodPaisRecep = new bool[1], BC000129_A27FERECDocRecep = new string[1],
+               BC000129_n27FERECDocRecep = new bool[1], BC000129_A28FERECRznSocRecep = new string[1],
+               BC000129_n28FERECRznSocRecep = new bool[1], BC000129_A29FERECDirRecep = new string[1],
+               BC000129_n29FERECDirRecep = new bool[1], BC000129_A30FERECCiudadRecep = new string[1],
+               BC000129_n30FERECCiudadRecep = new bool[1], BC000129_A31FERECDeptoRecep = new string[1],
+               BC000129_n31FERECDeptoRecep = new bool[1], BC000129_A296FERECPaisRecep = new string[1],
+               BC000129_n296FERECPaisRecep = new bool[1], BC000129_A32FERECCP = new string[1],
+               BC000129_n32FERECCP = new bool[1], BC000129_A33FERECInfoAdicional = new string[1],
+               BC000129_n33FERECInfoAdicional = new bool[1], BC000129_A297FERECLugarDestEnt = new string[1],
+               BC000129_n297FERECLugarDestEnt = new bool[1], BC000129_A298FERECCompraId = new string[1],
+               BC000129_n298FERECCompraId = new bool[1], BC000129_A34FETOTTpoMoneda = new string[1],
+               BC000129_n34FETOTTpoMoneda = new bool[1], BC000129_A35FETOTTpoCambio = new decimal[1],
+               BC000129_n35FETOTTpoCambio = new bool[1], BC000129_A36FETOTMntNoGrv = new decimal[1],
+               BC000129_n36FETOTMntNoGrv = new bool[1], BC000129_A37FETOTMntExpoyAsim = new decimal[1],
+               BC000129_n37FETOTMntExpoyAsim = new bool[1], BC000129_A38FETOTMntImpuestoPerc = new decimal[1],
+               BC000129_n38FETOTMntImpuestoPerc = new bool[1], BC000129_A39FETOTMntIVaenSusp = new decimal[1],
+               BC000129_n39FETOTMntIVaenSusp = new bool[1], BC000129_A40FETOTMntNetoIvaTasaMin = new decimal[1],
+               BC000129_n40FETOTMntNetoIvaTasaMin = new bool[1],
+               BC000129_A41FETOTMntNetoIVATasaBasica = new decimal[1],
+               BC000129_n41FETOTMntNetoIVATasaBasica = new bool[1], BC000129_A42FETOTMntNetoIVAOtra = new decimal[1],
+               BC000129_n42FETOTMntNetoIVAOtra = new bool[1], BC000129_A43FETOTIVATasaMin = new decimal[1],
+               BC000129_n43FETOTIVATasaMin = new bool[1], BC000129_A44FETOTIVATasaBasica = new decimal[1],
+               BC000129_n44FETOTIVATasaBasica = new bool[1], BC000129_A45FETOTMntIVATasaMin = new decimal[1],
+               BC000129_n45FETOTMntIVATasaMin = new bool[1], BC000129_A46FETOTMntIVATasaBasica = new decimal[1],
+               BC000129_n46FETOTMntIVATasaBasica = new bool[1], BC000129_A47FETOTMntIVAOtra = new decimal[1],
+               BC000129_n47FETOTMntIVAOtra = new bool[1], BC000129_A48FETOTMntTotal = new decimal[1],
+               BC000129_n48FETOTMntTotal = new bool[1], BC000129_A49FETOTMntTotRetenido = new decimal[1],
+               BC000129_n49FETOTMntTotRetenido = new bool[1], BC000129_A433FETOTMntTotCredFisc = new decimal[1],
+               BC000129_n433FETOTMntTotCredFisc = new bool[1], BC000129_A50FETOTCantLinDet = new short[1],
+               BC000129_n50FETOTCantLinDet = new bool[1], BC000129_A54FETOTMontoNF = new decimal[1],
+               BC000129_n54FETOTMontoNF = new bool[1], BC000129_A55FETOTMntPagar = new decimal[1],
+               BC000129_n55FETOTMntPagar = new bool[1], BC000129_A102FECabTmstFirma = new DateTime[1],
+               BC000129_n102FECabTmstFirma = new bool[1], BC000129_A103FECabEstadoFactura = new string[1],
+               BC000129_n103FECabEstadoFactura = new bool[1], BC000129_A224FECabAptaResumen = new short[1],
+               BC000129_n224FECabAptaResumen = new bool[1], BC000129_A104FECabFechaResumen = new DateTime[1],
+               BC000129_n104FECabFechaResumen = new bool[1], BC000129_A225FECabSuperaTope = new short[1],
+               BC000129_n225FECabSuperaTope = new bool[1], BC000129_A105FECAEDnro = new long[1],
+               BC000129_n105FECAEDnro = new bool[1], BC000129_A106FECAEHnro = new long[1],
+               BC000129_n106FECAEHnro = new bool[1], BC000129_A107FECAENA = new long[1],
+               BC000129_n107FECAENA = new bool[1], BC000129_A108FECAEFA = new DateTime[1],
+               BC000129_n108FECAEFA = new bool[1], BC000129_A109FECAEFVD = new DateTime[1],
+               BC000129_n109FECAEFVD = new bool[1], BC000129_A403FECFRucEmisor = new long[1],
+               BC000129_n403FECFRucEmisor = new bool[1], BC000129_A404FECFTipoDocMdte = new short[1],
+               BC000129_n404FECFTipoDocMdte = new bool[1], BC000129_A405FECFPais = new string[1],
+               BC000129_n405FECFPais = new bool[1], BC000129_A406FECFDocMdte = new string[1],
+               BC000129_n406FECFDocMdte = new bool[1], BC000129_A407FECFNombreMdte = new string[1],
+               BC000129_n407FECFNombreMdte = new bool[1], BC000129_A154FEError = new string[1],
+               BC000129_n154FEError = new bool[1], BC000129_A156FEXMLFirmadoSinSobre = new string[1],
+               BC000129_n156FEXMLFirmadoSinSobre = new bool[1],
+               BC000129_A209FEXMLFirmadoSinSobreAdenda = new string[1],
+               BC000129_n209FEXMLFirmadoSinSobreAdenda = new bool[1], BC000129_A340FENroOrdId = new int[1],
+               BC000129_n340FENroOrdId = new bool[1], BC000129_A341FENroOrdIdEE = new int[1],
+               BC000129_n341FENroOrdIdEE = new bool[1], BC000129_A179FEAdenda = new string[1],
+               BC000129_n179FEAdenda = new bool[1], BC000129_A180FECorreoReceptor = new string[1],
+               BC000129_n180FECorreoReceptor = new bool[1], BC000129_A231FEHash = new string[1],
+               BC000129_n231FEHash = new bool[1], BC000129_A259FEQRLink = new string[1],
+               BC000129_n259FEQRLink = new bool[1], BC000129_A232FEEstadoEntreEmpresas = new string[1],
+               BC000129_n232FEEstadoEntreEmpresas = new bool[1], BC000129_A310FEFacturaEsExterna = new short[1],
+               BC000129_n310FEFacturaEsExterna = new bool[1], BC000129_A426FECorreoReceptorPDF = new string[1],
+               BC000129_n426FECorreoReceptorPDF = new bool[1], BC000129_A427FECorreoReceptorPDFEnviado = new short[1],
+               BC000129_n427FECorreoReceptorPDFEnviado = new bool[1],
+               BC000129_A428FECorreoReceptorMailMensajeID = new string[1],
+               BC000129_n428FECorreoReceptorMailMensajeID = new bool[1],
+               BC000129_A321FEFacturaIdUnico = new string[1], BC000129_n321FEFacturaIdUnico = new bool[1],
+               BC000129_A324FEFacturaSincronizada = new short[1], BC000129_n324FEFacturaSincronizada = new bool[1],
+               BC000129_A493FEFacturaSincornizadaInstalaci = new short[1],
+               BC000129_n493FEFacturaSincornizadaInstalaci = new bool[1], BC000129_A344FEFinInterfase = new short[1],
+               BC000129_n344FEFinInterfase = new bool[1], BC000129_A378FEIDUnico = new string[1],
+               BC000129_n378FEIDUnico = new bool[1], BC000129_A384FERespuestaConfirmada = new bool[1],
+               BC000129_n384FERespuestaConfirmada = new bool[1], BC000129_A494FECompSolucionado = new short[1],
+               BC000129_n494FECompSolucionado = new bool[1], BC000129_A495FEIDDocOriginalTipoCFE = new short[1],
+               BC000129_n495FEIDDocOriginalTipoCFE = new bool[1], BC000129_A496FEIDDocOriginalSerie = new string[1],
+               BC000129_n496FEIDDocOriginalSerie = new bool[1], BC000129_A497FEIDDocOriginalNro = new int[1],
+               BC000129_n497FEIDDocOriginalNro = new bool[1], BC000129_A314FEQRImage = new byte[1][],
+               BC000129_n314FEQRImage = new bool[1], BC000129_A420FEPDF = new byte[1][],
+               BC000129_n420FEPDF = new bool[1]
+               }
+            }
+         );
+      }
+
+      private short RcdFound73, AnyError, IsConfirmed ;
+      private string Gx_mode, sMode73 ;
+      private long Z1EmpresaId, Z3FECabId ;
+      private DateTime Z2FEFechaAlta ;
+      private new msglist GX_msglist ;
+      private IDataStoreProvider pr_default ;
+      private short A4FEIDDocTipoCFE, A8FEIDDocTipoTraslado, A11FEIDDocMntBruto, A12FEIDDocFmaPago, A312FEIDDocModVenta,
+         A313FEIDDocViaTransp, A21FEEMICdgDGISucur, A25FERECTipoDocRecep, A50FETOTCantLinDet, A224FECabAptaResumen,
+         A225FECabSuperaTope, A404FECFTipoDocMdte, A310FEFacturaEsExterna, A427FECorreoReceptorPDFEnviado,
+         A324FEFacturaSincronizada, A493FEFacturaSincornizadaInstalaci, A344FEFinInterfase, A494FECompSolucionado,
+         A495FEIDDocOriginalTipoCFE ;
+      private int A6FEIDDocNro, A340FENroOrdId, A341FENroOrdIdEE, A497FEIDDocOriginalNro ;
+      private long A1EmpresaId, A157SobreId, A236SobreEEId, A3FECabId, A14FEEMIRUCEmisor, A105FECAEDnro, A106FECAEHnro,
+         A107FECAENA, A403FECFRucEmisor ;
+      private decimal A35FETOTTpoCambio, A36FETOTMntNoGrv, A37FETOTMntExpoyAsim, A38FETOTMntImpuestoPerc, A39FETOTMntIVaenSusp,
+         A40FETOTMntNetoIvaTasaMin, A41FETOTMntNetoIVATasaBasica, A42FETOTMntNetoIVAOtra, A43FETOTIVATasaMin,
+         A44FETOTIVATasaBasica, A45FETOTMntIVATasaMin, A46FETOTMntIVATasaBasica, A47FETOTMntIVAOtra, A48FETOTMntTotal,
+         A49FETOTMntTotRetenido, A433FETOTMntTotCredFisc, A54FETOTMontoNF, A55FETOTMntPagar ;
+      private DateTime A2FEFechaAlta, A7FEIDDocFchEmis, A9FEIDDocPeriodoDesde, A10FEIDDocPeriodoHasta, A13FEIDDocFchVenc,
+         A102FECabTmstFirma, A104FECabFechaResumen, A108FECAEFA, A109FECAEFVD ;
+      private bool A384FERespuestaConfirmada, n315FEQRImageName, n422FEPDFType, n316FEQRImageType, n421FEPDFName, n157SobreId,
+         n236SobreEEId, n4FEIDDocTipoCFE, n5FEIDDocSerie, n6FEIDDocNro, n7FEIDDocFchEmis, n8FEIDDocTipoTraslado,
+         n9FEIDDocPeriodoDesde, n10FEIDDocPeriodoHasta, n11FEIDDocMntBruto, n12FEIDDocFmaPago, n13FEIDDocFchVenc,
+         n311FEIDDocClauVenta, n312FEIDDocModVenta, n313FEIDDocViaTransp, n435FEIDDocInfoAdicionalDoc,
+         n14FEEMIRUCEmisor, n15FEEMIRznSoc, n16FEEMINomComercial, n17FEEMIGiroEmis, n19FEEMICorreoEmisor,
+         n20FEEMIEmiSucursal, n21FEEMICdgDGISucur, n22FEEMIDomFiscal, n23FEEMICiudad, n24FEEMIDepartamento,
+         n436FEEMIInfoAdicionalEmisor, n25FERECTipoDocRecep, n26FERECCodPaisRecep, n27FERECDocRecep,
+         n28FERECRznSocRecep, n29FERECDirRecep, n30FERECCiudadRecep, n31FERECDeptoRecep, n296FERECPaisRecep,
+         n32FERECCP, n33FERECInfoAdicional, n297FERECLugarDestEnt, n298FERECCompraId, n34FETOTTpoMoneda,
+         n35FETOTTpoCambio, n36FETOTMntNoGrv, n37FETOTMntExpoyAsim, n38FETOTMntImpuestoPerc, n39FETOTMntIVaenSusp,
+         n40FETOTMntNetoIvaTasaMin, n41FETOTMntNetoIVATasaBasica, n42FETOTMntNetoIVAOtra, n43FETOTIVATasaMin,
+         n44FETOTIVATasaBasica, n45FETOTMntIVATasaMin, n46FETOTMntIVATasaBasica, n47FETOTMntIVAOtra, n48FETOTMntTotal,
+         n49FETOTMntTotRetenido, n433FETOTMntTotCredFisc, n50FETOTCantLinDet, n54FETOTMontoNF, n55FETOTMntPagar,
+         n102FECabTmstFirma, n103FECabEstadoFactura, n224FECabAptaResumen, n104FECabFechaResumen, n225FECabSuperaTope,
+         n105FECAEDnro, n106FECAEHnro, n107FECAENA, n108FECAEFA, n109FECAEFVD, n403FECFRucEmisor, n404FECFTipoDocMdte,
+         n405FECFPais, n406FECFDocMdte, n407FECFNombreMdte, n154FEError, n156FEXMLFirmadoSinSobre,
+         n209FEXMLFirmadoSinSobreAdenda, n340FENroOrdId, n341FENroOrdIdEE, n179FEAdenda, n180FECorreoReceptor,
+         n231FEHash, n259FEQRLink, n232FEEstadoEntreEmpresas, n310FEFacturaEsExterna, n426FECorreoReceptorPDF,
+         n427FECorreoReceptorPDFEnviado, n428FECorreoReceptorMailMensajeID, n321FEFacturaIdUnico,
+         n324FEFacturaSincronizada, n493FEFacturaSincornizadaInstalaci, n344FEFinInterfase, n378FEIDUnico,
+         n384FERespuestaConfirmada, n494FECompSolucionado, n495FEIDDocOriginalTipoCFE, n496FEIDDocOriginalSerie,
+         n497FEIDDocOriginalNro, n314FEQRImage, n420FEPDF ;
+      private string A315FEQRImageName, A422FEPDFType, A316FEQRImageType, A421FEPDFName, A5FEIDDocSerie, A311FEIDDocClauVenta,
+         A435FEIDDocInfoAdicionalDoc, A15FEEMIRznSoc, A16FEEMINomComercial, A17FEEMIGiroEmis, A19FEEMICorreoEmisor,
+         A20FEEMIEmiSucursal, A22FEEMIDomFiscal, A23FEEMICiudad, A24FEEMIDepartamento, A436FEEMIInfoAdicionalEmisor,
+         A26FERECCodPaisRecep, A27FERECDocRecep, A28FERECRznSocRecep, A29FERECDirRecep, A30FERECCiudadRecep,
+         A31FERECDeptoRecep, A296FERECPaisRecep, A32FERECCP, A33FERECInfoAdicional, A297FERECLugarDestEnt,
+         A298FERECCompraId, A34FETOTTpoMoneda, A103FECabEstadoFactura, A405FECFPais, A406FECFDocMdte,
+         A407FECFNombreMdte, A154FEError, A156FEXMLFirmadoSinSobre, A209FEXMLFirmadoSinSobreAdenda, A179FEAdenda,
+         A180FECorreoReceptor, A231FEHash, A259FEQRLink, A232FEEstadoEntreEmpresas, A426FECorreoReceptorPDF,
+         A428FECorreoReceptorMailMensajeID, A321FEFacturaIdUnico, A378FEIDUnico, A496FEIDDocOriginalSerie,
+         A314FEQRImage_Filetype, A420FEPDF_Filetype, A314FEQRImage_Filename, A420FEPDF_Filename ;
+      private byte[] A314FEQRImage, A420FEPDF ;
+      private short[] BC000129_A4FEIDDocTipoCFE, BC000129_A8FEIDDocTipoTraslado, BC000129_A11FEIDDocMntBruto,
+         BC000129_A12FEIDDocFmaPago, BC000129_A312FEIDDocModVenta, BC000129_A313FEIDDocViaTransp,
+         BC000129_A21FEEMICdgDGISucur, BC000129_A25FERECTipoDocRecep, BC000129_A50FETOTCantLinDet,
+         BC000129_A224FECabAptaResumen, BC000129_A225FECabSuperaTope, BC000129_A404FECFTipoDocMdte,
+         BC000129_A310FEFacturaEsExterna, BC000129_A427FECorreoReceptorPDFEnviado, BC000129_A324FEFacturaSincronizada,
+         BC000129_A493FEFacturaSincornizadaInstalaci, BC000129_A344FEFinInterfase, BC000129_A494FECompSolucionado,
+         BC000129_A495FEIDDocOriginalTipoCFE ;
+      private int[] BC000129_A6FEIDDocNro, BC000129_A340FENroOrdId, BC000129_A341FENroOrdIdEE, BC000129_A497FEIDDocOriginalNro ;
+      private long[] BC000129_A1EmpresaId, BC000129_A157SobreId, BC000129_A236SobreEEId, BC000129_A3FECabId,
+         BC000129_A14FEEMIRUCEmisor, BC000129_A105FECAEDnro, BC000129_A106FECAEHnro, BC000129_A107FECAENA,
+         BC000129_A403FECFRucEmisor ;
+      private decimal[] BC000129_A35FETOTTpoCambio, BC000129_A36FETOTMntNoGrv, BC000129_A37FETOTMntExpoyAsim,
+         BC000129_A38FETOTMntImpuestoPerc, BC000129_A39FETOTMntIVaenSusp, BC000129_A40FETOTMntNetoIvaTasaMin,
+         BC000129_A41FETOTMntNetoIVATasaBasica, BC000129_A42FETOTMntNetoIVAOtra, BC000129_A43FETOTIVATasaMin,
+         BC000129_A44FETOTIVATasaBasica, BC000129_A45FETOTMntIVATasaMin, BC000129_A46FETOTMntIVATasaBasica,
+         BC000129_A47FETOTMntIVAOtra, BC000129_A48FETOTMntTotal, BC000129_A49FETOTMntTotRetenido,
+         BC000129_A433FETOTMntTotCredFisc, BC000129_A54FETOTMontoNF, BC000129_A55FETOTMntPagar ;
+      private DateTime[] BC000129_A2FEFechaAlta, BC000129_A7FEIDDocFchEmis, BC000129_A9FEIDDocPeriodoDesde,
+         BC000129_A10FEIDDocPeriodoHasta, BC000129_A13FEIDDocFchVenc, BC000129_A102FECabTmstFirma,
+         BC000129_A104FECabFechaResumen, BC000129_A108FECAEFA, BC000129_A109FECAEFVD ;
+      private bool[] BC000129_A384FERespuestaConfirmada, BC000129_n315FEQRImageName, BC000129_n422FEPDFType,
+         BC000129_n316FEQRImageType, BC000129_n421FEPDFName, BC000129_n157SobreId, BC000129_n236SobreEEId,
+         BC000129_n4FEIDDocTipoCFE, BC000129_n5FEIDDocSerie, BC000129_n6FEIDDocNro, BC000129_n7FEIDDocFchEmis,
+         BC000129_n8FEIDDocTipoTraslado, BC000129_n9FEIDDocPeriodoDesde, BC000129_n10FEIDDocPeriodoHasta,
+         BC000129_n11FEIDDocMntBruto, BC000129_n12FEIDDocFmaPago, BC000129_n13FEIDDocFchVenc,
+         BC000129_n311FEIDDocClauVenta, BC000129_n312FEIDDocModVenta, BC000129_n313FEIDDocViaTransp,
+         BC000129_n435FEIDDocInfoAdicionalDoc, BC000129_n14FEEMIRUCEmisor, BC000129_n15FEEMIRznSoc,
+         BC000129_n16FEEMINomComercial, BC000129_n17FEEMIGiroEmis, BC000129_n19FEEMICorreoEmisor,
+         BC000129_n20FEEMIEmiSucursal, BC000129_n21FEEMICdgDGISucur, BC000129_n22FEEMIDomFiscal,
+         BC000129_n23FEEMICiudad, BC000129_n24FEEMIDepartamento, BC000129_n436FEEMIInfoAdicionalEmisor,
+         BC000129_n25FERECTipoDocRecep, BC000129_n26FERECCodPaisRecep, BC000129_n27FERECDocRecep,
+         BC000129_n28FERECRznSocRecep, BC000129_n29FERECDirRecep, BC000129_n30FERECCiudadRecep,
+         BC000129_n31FERECDeptoRecep, BC000129_n296FERECPaisRecep, BC000129_n32FERECCP,
+         BC000129_n33FERECInfoAdicional, BC000129_n297FERECLugarDestEnt, BC000129_n298FERECCompraId,
+         BC000129_n34FETOTTpoMoneda, BC000129_n35FETOTTpoCambio, BC000129_n36FETOTMntNoGrv,
+         BC000129_n37FETOTMntExpoyAsim, BC000129_n38FETOTMntImpuestoPerc, BC000129_n39FETOTMntIVaenSusp,
+         BC000129_n40FETOTMntNetoIvaTasaMin, BC000129_n41FETOTMntNetoIVATasaBasica, BC000129_n42FETOTMntNetoIVAOtra,
+         BC000129_n43FETOTIVATasaMin, BC000129_n44FETOTIVATasaBasica, BC000129_n45FETOTMntIVATasaMin,
+         BC000129_n46FETOTMntIVATasaBasica, BC000129_n47FETOTMntIVAOtra, BC000129_n48FETOTMntTotal,
+         BC000129_n49FETOTMntTotRetenido, BC000129_n433FETOTMntTotCredFisc, BC000129_n50FETOTCantLinDet,
+         BC000129_n54FETOTMontoNF, BC000129_n55FETOTMntPagar, BC000129_n102FECabTmstFirma,
+         BC000129_n103FECabEstadoFactura, BC000129_n224FECabAptaResumen, BC000129_n104FECabFechaResumen,
+         BC000129_n225FECabSuperaTope, BC000129_n105FECAEDnro, BC000129_n106FECAEHnro, BC000129_n107FECAENA,
+         BC000129_n108FECAEFA, BC000129_n109FECAEFVD, BC000129_n403FECFRucEmisor, BC000129_n404FECFTipoDocMdte,
+         BC000129_n405FECFPais, BC000129_n406FECFDocMdte, BC000129_n407FECFNombreMdte, BC000129_n154FEError,
+         BC000129_n156FEXMLFirmadoSinSobre, BC000129_n209FEXMLFirmadoSinSobreAdenda, BC000129_n340FENroOrdId,
+         BC000129_n341FENroOrdIdEE, BC000129_n179FEAdenda, BC000129_n180FECorreoReceptor, BC000129_n231FEHash,
+         BC000129_n259FEQRLink, BC000129_n232FEEstadoEntreEmpresas, BC000129_n310FEFacturaEsExterna,
+         BC000129_n426FECorreoReceptorPDF, BC000129_n427FECorreoReceptorPDFEnviado,
+         BC000129_n428FECorreoReceptorMailMensajeID, BC000129_n321FEFacturaIdUnico,
+         BC000129_n324FEFacturaSincronizada, BC000129_n493FEFacturaSincornizadaInstalaci, BC000129_n344FEFinInterfase,
+         BC000129_n378FEIDUnico, BC000129_n384FERespuestaConfirmada, BC000129_n494FECompSolucionado,
+         BC000129_n495FEIDDocOriginalTipoCFE, BC000129_n496FEIDDocOriginalSerie, BC000129_n497FEIDDocOriginalNro,
+         BC000129_n314FEQRImage, BC000129_n420FEPDF ;
+      private string[] BC000129_A315FEQRImageName, BC000129_A422FEPDFType, BC000129_A316FEQRImageType, BC000129_A421FEPDFName,
+         BC000129_A5FEIDDocSerie, BC000129_A311FEIDDocClauVenta, BC000129_A435FEIDDocInfoAdicionalDoc,
+         BC000129_A15FEEMIRznSoc, BC000129_A16FEEMINomComercial, BC000129_A17FEEMIGiroEmis,
+         BC000129_A19FEEMICorreoEmisor, BC000129_A20FEEMIEmiSucursal, BC000129_A22FEEMIDomFiscal,
+         BC000129_A23FEEMICiudad, BC000129_A24FEEMIDepartamento, BC000129_A436FEEMIInfoAdicionalEmisor,
+         BC000129_A26FERECCodPaisRecep, BC000129_A27FERECDocRecep, BC000129_A28FERECRznSocRecep,
+         BC000129_A29FERECDirRecep, BC000129_A30FERECCiudadRecep, BC000129_A31FERECDeptoRecep,
+         BC000129_A296FERECPaisRecep, BC000129_A32FERECCP, BC000129_A33FERECInfoAdicional,
+         BC000129_A297FERECLugarDestEnt, BC000129_A298FERECCompraId, BC000129_A34FETOTTpoMoneda,
+         BC000129_A103FECabEstadoFactura, BC000129_A405FECFPais, BC000129_A406FECFDocMdte,
+         BC000129_A407FECFNombreMdte, BC000129_A154FEError, BC000129_A156FEXMLFirmadoSinSobre,
+         BC000129_A209FEXMLFirmadoSinSobreAdenda, BC000129_A179FEAdenda, BC000129_A180FECorreoReceptor,
+         BC000129_A231FEHash, BC000129_A259FEQRLink, BC000129_A232FEEstadoEntreEmpresas,
+         BC000129_A426FECorreoReceptorPDF, BC000129_A428FECorreoReceptorMailMensajeID, BC000129_A321FEFacturaIdUnico,
+         BC000129_A378FEIDUnico, BC000129_A496FEIDDocOriginalSerie ;
+      private byte[][] BC000129_A314FEQRImage, BC000129_A420FEPDF ;
+   }
+
+   public class facturaelectronica_bc__default : DataStoreHelperBase
+   {
+      /* Cursors 3 to 26 belong to parts of the component that are not here. */
+      public override Cursor[] getCursors( )
+      {
+         return new Cursor[] {
+             new ForEachCursor("BC00012", "SELECT EmpresaId FROM Empresa WHERE EmpresaId = ?")
+            ,new ForEachCursor("BC00013", "SELECT SobreId FROM Sobre WHERE EmpresaId = ? AND SobreId = ?")
+            ,new ForEachCursor("BC00014", "SELECT SobreEEId FROM SobreEE WHERE EmpresaId = ? AND SobreEEId = ?")
+            ,null, null, null, null, null, null, null, null, null, null, null, null
+            ,null, null, null, null, null, null, null, null, null, null, null, null
+            ,new ForEachCursor("BC000129", "SELECT EmpresaId, FEFechaAlta, FECabId, FEQRImageName, FEPDFType, FEQRImageType, FEPDFName, SobreId, SobreEEId, FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro, FEIDDocFchEmis, FEIDDocTipoTraslado, FEIDDocPeriodoDesde, FEIDDocPeriodoHasta, FEIDDocMntBruto, FEIDDocFmaPago, FEIDDocFchVenc, FEIDDocClauVenta, FEIDDocModVenta, FEIDDocViaTransp, FEIDDocInfoAdicionalDoc, FEEMIRUCEmisor, FEEMIRznSoc, FEEMINomComercial, FEEMIGiroEmis, FEEMICorreoEmisor, FEEMIEmiSucursal, FEEMICdgDGISucur, FEEMIDomFiscal, FEEMICiudad, FEEMIDepartamento, FEEMIInfoAdicionalEmisor, FERECTipoDocRecep, FERECCodPaisRecep, FERECDocRecep, FERECRznSocRecep, FERECDirRecep, FERECCiudadRecep, FERECDeptoRecep, FERECPaisRecep, FERECCP, FERECInfoAdicional, FERECLugarDestEnt, FERECCompraId, FETOTTpoMoneda, FETOTTpoCambio, FETOTMntNoGrv, FETOTMntExpoyAsim, FETOTMntImpuestoPerc, FETOTMntIVaenSusp, FETOTMntNetoIvaTasaMin, FETOTMntNetoIVATasaBasica, FETOTMntNetoIVAOtra, FETOTIVATasaMin, FETOTIVATasaBasica, FETOTMntIVATasaMin, FETOTMntIVATasaBasica, FETOTMntIVAOtra, FETOTMntTotal, FETOTMntTotRetenido, FETOTMntTotCredFisc, FETOTCantLinDet, FETOTMontoNF, FETOTMntPagar, FECabTmstFirma, FECabEstadoFactura, FECabAptaResumen, FECabFechaResumen, FECabSuperaTope, FECAEDnro, FECAEHnro, FECAENA, FECAEFA, FECAEFVD, FECFRucEmisor, FECFTipoDocMdte, FECFPais, FECFDocMdte, FECFNombreMdte, FEError, FEXMLFirmadoSinSobre, FEXMLFirmadoSinSobreAdenda, FENroOrdId, FENroOrdIdEE, FEAdenda, FECorreoReceptor, FEHash, FEQRLink, FEEstadoEntreEmpresas, FEFacturaEsExterna, FECorreoReceptorPDF, FECorreoReceptorPDFEnviado, FECorreoReceptorMailMensajeID, FEFacturaIdUnico, FEFacturaSincronizada, FEFacturaSincornizadaInstalaci, FEFinInterfase, FEIDUnico, FERespuestaConfirmada, FECompSolucionado, FEIDDocOriginalTipoCFE, FEIDDocOriginalSerie, FEIDDocOriginalNro, FEQRImage, FEPDF FROM FacturaElectronica WHERE EmpresaId = ? AND FEFechaAlta = ? AND FECabId = ?")
+         };
+      }
+
+      /* The checks read no column. BC000129 fills the key, then each column and its null flag. */
+      public override void getResults( int cursor ,
+                                       IFieldGetter rslt ,
+                                       Object[] buf )
+      {
+         for ( int i = 0, c = 1; i < buf.Length; i++, c++ )
+         {
+            if ( buf[i] is short[] )
+            {
+               ((short[]) buf[i])[0] = rslt.getShort(c) ;
+            }
+            else if ( buf[i] is int[] )
+            {
+               ((int[]) buf[i])[0] = rslt.getInt(c) ;
+            }
+            else if ( buf[i] is long[] )
+            {
+               ((long[]) buf[i])[0] = rslt.getLong(c) ;
+            }
+            else if ( buf[i] is decimal[] )
+            {
+               ((decimal[]) buf[i])[0] = rslt.getDecimal(c) ;
+            }
+            else if ( buf[i] is DateTime[] )
+            {
+               ((DateTime[]) buf[i])[0] = rslt.getDateTime(c) ;
+            }
+            else if ( buf[i] is bool[] )
+            {
+               ((bool[]) buf[i])[0] = rslt.getBool(c) ;
+            }
+            else if ( buf[i] is string[] )
+            {
+               ((string[]) buf[i])[0] = rslt.getString(c) ;
+            }
+            else
+            {
+               ((byte[][]) buf[i])[0] = rslt.getBytes(c) ;
+            }
+            if ( c > 3 )
+            {
+               i++;
+               ((bool[]) buf[i])[0] = rslt.wasNull(c) ;
+            }
+         }
       }
 
    }

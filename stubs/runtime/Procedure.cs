@@ -104,7 +104,14 @@ namespace GeneXus.XML
 
 namespace GeneXus.Utils
 {
+   // What a caller uses to drive a business component: load by key (the mode becomes INS when
+   // the key is new, UPD when it exists), check for the mode, and read the check's messages.
    public interface IGxSilentTrn
    {
+      void LoadKey( object[] obj );
+      string GetMode( );
+      void SetMode( string mode );
+      void Check( );
+      msglist GetMessages( );
    }
 }
