@@ -94,7 +94,7 @@ namespace Cfe.Tests
       // A fresh set of invoices: none, then one per call of Invoice.
       public static void Reset( )
       {
-         Sql("DELETE FROM FacturaElectronica; DELETE FROM CFERec; DELETE FROM Sobre; DELETE FROM SobreEE");
+         Sql("DELETE FROM FacturaElectronica; DELETE FROM CFERec; DELETE FROM Sobre; DELETE FROM SobreEE; DELETE FROM BandejaSalida");
       }
 
       public static void Invoice( long id, int daysAgo, string columns = "", params object[] values )

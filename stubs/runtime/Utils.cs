@@ -63,6 +63,12 @@ namespace GeneXus.Utils
       {
          return value == DateTime.MinValue ? "" : value.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
       }
+
+      public static DateTime CToDParm( string text )
+      {
+         DateTime value;
+         return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : DateTime.MinValue;
+      }
    }
 
    public static class GXUtil
