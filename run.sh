@@ -2,6 +2,7 @@
 # ./run.sh start : builds, creates the database when missing, starts the site on 127.0.0.1:8080
 # ./run.sh test  : builds, loads a fresh test database, starts the site on 127.0.0.1:8081, runs the tests
 # ./run.sh stop  : stops the site
+# start and test also make the company's signing certificate when missing and start the DGI stand-in
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -62,19 +63,49 @@ stop_site() {
   rm -f "$RUN/nginx-$1.pid" "$RUN/mono-$1.pid"
 }
 
-build() { mkdir -p "$RUN"; dotnet build cfe.csproj -nologo -v q; }
+build() { mkdir -p "$RUN"; dotnet build cfe.csproj -nologo -v q; dotnet build stubs/dgi/dgi.csproj -nologo -v q; }
+
+# The self-signed certificate named in the company's row (db/data.sql), password cfe.
+cert() {
+  [ -f "$RUN/cert/empresa1.pfx" ] && return 0
+  mkdir -p "$RUN/cert"
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Empresa Demo S.A./serialNumber=210000000012" \
+    -keyout "$RUN/cert/empresa1.key" -out "$RUN/cert/empresa1.crt" 2>/dev/null
+  # Mono reads only the older PKCS#12 encryption.
+  openssl pkcs12 -export -in "$RUN/cert/empresa1.crt" -inkey "$RUN/cert/empresa1.key" -out "$RUN/cert/empresa1.pfx" \
+    -passout pass:cfe -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
+  rm -f "$RUN/cert/empresa1.key" "$RUN/cert/empresa1.crt"
+}
+
+# The DGI reception stand-in (stubs/dgi) on 127.0.0.1:8091, the DGIURL parameter.
+dgi() {
+  stop_dgi
+  nohup mono "$RUN/dgi/dgi.exe" http://127.0.0.1:8091/ > "$RUN/dgi.log" 2>&1 &
+  echo $! > "$RUN/dgi.pid"
+  for _ in $(seq 1 20); do
+    curl -s -o /dev/null http://127.0.0.1:8091/dgi && return 0
+    sleep 0.5
+  done
+  echo "the DGI stand-in did not start: see $RUN/dgi.log" >&2; return 1
+}
+
+stop_dgi() {
+  [ -f "$RUN/dgi.pid" ] && kill "$(cat "$RUN/dgi.pid")" 2>/dev/null || true
+  rm -f "$RUN/dgi.pid"
+}
 
 case "${1:-}" in
   start)
-    build; database cfe 0; site 8080 9000 cfe
+    build; cert; dgi; database cfe 0; site 8080 9000 cfe
     echo "The invoice list: http://127.0.0.1:8080/wwfacturaelectronica.aspx" ;;
   test)
-    build; database cfe_test 1; site 8081 9001 cfe_test
-    trap 'stop_site 8081' EXIT
+    build; cert; dgi; trap 'stop_dgi' EXIT
+    database cfe_test 1; site 8081 9001 cfe_test
+    trap 'stop_site 8081; stop_dgi' EXIT
     CFE_URL=http://127.0.0.1:8081/ CFE_CONNECTION="Host=127.0.0.1;Port=5432;Database=cfe_test;Username=cfe;Password=cfe" \
       dotnet test tests/cfe.tests.csproj -nologo ;;
   stop)
-    stop_site 8080 ;;
+    stop_site 8080; stop_dgi ;;
   *)
     echo "usage: ./run.sh start|test|stop" >&2; exit 2 ;;
 esac
