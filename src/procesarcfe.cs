@@ -18,8 +18,7 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Builds the CFE XML from the invoice's columns and signs it (XML-DSig) with the company's
-      /// certificate: state FS. Any failure leaves state ER with the reason in FEError. Only an
-      /// invoice pending signature (PF, blank) or in error (ER) is signed; any other keeps its state.
+      /// certificate: state FS. Any failure leaves state ER with the reason in FEError.
       /// </summary>
       public void execute( long aP0_EmpresaId, DateTime aP1_FEFechaAlta, long aP2_FECabId, out string aP3_FECabEstadoFactura )
       {
@@ -38,22 +37,18 @@ namespace GeneXus.Programs {
          pr_default.execute(0, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId});
          if ( (pr_default.getStatus(0) != 101) )
          {
-            AV8FECabEstadoFactura = P00042_A103FECabEstadoFactura[0];
-            if ( ( StringUtil.StrCmp(AV8FECabEstadoFactura, "PF") == 0 ) || ( StringUtil.StrCmp(AV8FECabEstadoFactura, "ER") == 0 ) || String.IsNullOrEmpty(StringUtil.RTrim( AV8FECabEstadoFactura)) )
+            try
             {
-               try
-               {
-                  S111 ();
-                  AV8FECabEstadoFactura = "FS";
-                  /* Using cursor P00043 */
-                  pr_default.execute(1, new Object[] {AV12XML, AV13Hash, AV11TmstFirma, AV8FECabEstadoFactura, "", A1EmpresaId, A2FEFechaAlta, A3FECabId});
-               }
-               catch ( Exception e )
-               {
-                  AV8FECabEstadoFactura = "ER";
-                  /* Using cursor P00044 */
-                  pr_default.execute(2, new Object[] {AV8FECabEstadoFactura, "No se pudo firmar el comprobante: " + e.Message, A1EmpresaId, A2FEFechaAlta, A3FECabId});
-               }
+               S111 ();
+               AV8FECabEstadoFactura = "FS";
+               /* Using cursor P00043 */
+               pr_default.execute(1, new Object[] {AV12XML, AV13Hash, AV11TmstFirma, AV8FECabEstadoFactura, "", A1EmpresaId, A2FEFechaAlta, A3FECabId});
+            }
+            catch ( Exception e )
+            {
+               AV8FECabEstadoFactura = "ER";
+               /* Using cursor P00044 */
+               pr_default.execute(2, new Object[] {AV8FECabEstadoFactura, "No se pudo firmar el comprobante: " + e.Message, A1EmpresaId, A2FEFechaAlta, A3FECabId});
             }
          }
          pr_default.close(0);
