@@ -2,6 +2,7 @@
 # ./run.sh start : builds, creates the database when missing, starts the site on 127.0.0.1:8080
 # ./run.sh test  : builds, loads a fresh test database, starts the site on 127.0.0.1:8081, runs the tests
 # ./run.sh stop  : stops the site
+# start and test also start the synchronisation stand-in on 127.0.0.1:8092 (stubs/sync)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -62,19 +63,31 @@ stop_site() {
   rm -f "$RUN/nginx-$1.pid" "$RUN/mono-$1.pid"
 }
 
+sync_server() { # start DATAFILE | stop : the synchronisation stand-in (stubs/sync) on 127.0.0.1:8092
+  [ -f "$RUN/sync.pid" ] && kill "$(cat "$RUN/sync.pid")" 2>/dev/null || true
+  rm -f "$RUN/sync.pid"
+  [ "$1" = start ] || return 0
+  dotnet build stubs/sync/sync.csproj -nologo -v q -o "$RUN/sync" >/dev/null
+  nohup mono "$RUN/sync/sync.exe" 8092 "$2" > "$RUN/sync.log" 2>&1 &
+  echo $! > "$RUN/sync.pid"
+  for _ in $(seq 1 30); do curl -s -o /dev/null http://127.0.0.1:8092/ && return 0; sleep 1; done
+  echo "the synchronisation stand-in did not start: see $RUN/sync.log" >&2; return 1
+}
+
 build() { mkdir -p "$RUN"; dotnet build cfe.csproj -nologo -v q; }
 
 case "${1:-}" in
   start)
-    build; database cfe 0; site 8080 9000 cfe
+    build; database cfe 0; site 8080 9000 cfe; sync_server start "$RUN/sync.xml"
     echo "The invoice list: http://127.0.0.1:8080/wwfacturaelectronica.aspx" ;;
   test)
     build; database cfe_test 1; site 8081 9001 cfe_test
-    trap 'stop_site 8081' EXIT
-    CFE_URL=http://127.0.0.1:8081/ CFE_CONNECTION="Host=127.0.0.1;Port=5432;Database=cfe_test;Username=cfe;Password=cfe" \
+    trap 'stop_site 8081; sync_server stop' EXIT
+    rm -f "$RUN/sync-test.xml"; sync_server start "$RUN/sync-test.xml"
+    CFE_SYNC_FILE=$RUN/sync-test.xml CFE_URL=http://127.0.0.1:8081/ CFE_CONNECTION="Host=127.0.0.1;Port=5432;Database=cfe_test;Username=cfe;Password=cfe" \
       dotnet test tests/cfe.tests.csproj -nologo ;;
   stop)
-    stop_site 8080 ;;
+    stop_site 8080; sync_server stop ;;
   *)
     echo "usage: ./run.sh start|test|stop" >&2; exit 2 ;;
 esac

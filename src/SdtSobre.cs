@@ -1,5 +1,7 @@
 using System;
 using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Utils;
 using GeneXus.XML;
 namespace GeneXus.Programs {
    public class SdtSobre : GxUserType
@@ -8,10 +10,51 @@ namespace GeneXus.Programs {
       {
       }
 
+      public long gxTpr_Empresaid { get; set; }
+      public long gxTpr_Sobreid { get; set; }
+      public string gxTpr_Sobrexml { get; set; } = "";
+      public string gxTpr_Sobreestado { get; set; } = "";
+
+      /// <summary>
+      /// Reads the envelope by its key; one that is not there leaves the values empty.
+      /// </summary>
       public void Load( long aP0_EmpresaId, long aP1_SobreId )
       {
-         throw new NotImplementedException("SdtSobre: issue 7 (synchronisation)");
+         gxTpr_Empresaid = aP0_EmpresaId;
+         gxTpr_Sobreid = aP1_SobreId;
+         gxTpr_Sobrexml = "";
+         gxTpr_Sobreestado = "";
+         string[] P00042_SobreXML = new string[] {""} ;
+         string[] P00042_SobreEstado = new string[] {""} ;
+         IDataStoreProvider pr_default = new DataStoreProvider(context, new SdtSobre__default(), new Object[][] { new Object[] { P00042_SobreXML, P00042_SobreEstado } });
+         /* Using cursor P00042 */
+         pr_default.execute(0, new Object[] {aP0_EmpresaId, aP1_SobreId});
+         if ( pr_default.getStatus(0) != 101 )
+         {
+            gxTpr_Sobrexml = P00042_SobreXML[0];
+            gxTpr_Sobreestado = P00042_SobreEstado[0];
+         }
+         pr_default.close(0);
       }
+   }
+
+   public class SdtSobre__default : DataStoreHelperBase
+   {
+      public override Cursor[] getCursors( )
+      {
+         return new Cursor[] {
+             new ForEachCursor("P00042", "SELECT SobreXML, SobreEstado FROM Sobre WHERE EmpresaId = ? AND SobreId = ?")
+         };
+      }
+
+      public override void getResults( int cursor ,
+                                       IFieldGetter rslt ,
+                                       Object[] buf )
+      {
+         ((string[]) buf[0])[0] = rslt.getString(1) ;
+         ((string[]) buf[1])[0] = rslt.getString(2) ;
+      }
+
    }
 
 }

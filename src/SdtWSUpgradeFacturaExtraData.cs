@@ -7,6 +7,11 @@ namespace GeneXus.Programs {
       public SdtWSUpgradeFacturaExtraData( IGxContext context ) : base(context)
       {
       }
+
+      public string gxTpr_Fecabestadofactura { get; set; } = "";
+      public long gxTpr_Sobreid { get; set; }
+      public string gxTpr_Fehash { get; set; } = "";
+      public string gxTpr_Fexmlfirmadosinsobre { get; set; } = "";
    }
 
 }
