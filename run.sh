@@ -2,7 +2,8 @@
 # ./run.sh start : builds, creates the database when missing, starts the site on 127.0.0.1:8080
 # ./run.sh test  : builds, loads a fresh test database, starts the site on 127.0.0.1:8081, runs the tests
 # ./run.sh stop  : stops the site
-# start and test also make the company's signing certificate when missing and start the DGI stand-in
+# start and test also make the company's signing certificate when missing and start the stand-ins
+# of the DGI (127.0.0.1:8091, stubs/dgi) and of the remote installation (127.0.0.1:8092, stubs/sync)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -63,7 +64,10 @@ stop_site() {
   rm -f "$RUN/nginx-$1.pid" "$RUN/mono-$1.pid"
 }
 
-build() { mkdir -p "$RUN"; dotnet build cfe.csproj -nologo -v q; dotnet build stubs/dgi/dgi.csproj -nologo -v q; }
+build() {
+  mkdir -p "$RUN"; dotnet build cfe.csproj -nologo -v q
+  dotnet build stubs/dgi/dgi.csproj -nologo -v q; dotnet build stubs/sync/sync.csproj -nologo -v q
+}
 
 # The self-signed certificate named in the company's row (db/data.sql), password cfe.
 cert() {
@@ -77,35 +81,36 @@ cert() {
   rm -f "$RUN/cert/empresa1.key" "$RUN/cert/empresa1.crt"
 }
 
-# The DGI reception stand-in (stubs/dgi) on 127.0.0.1:8091, the DGIURL parameter.
-dgi() {
-  stop_dgi
-  nohup mono "$RUN/dgi/dgi.exe" http://127.0.0.1:8091/ > "$RUN/dgi.log" 2>&1 &
-  echo $! > "$RUN/dgi.pid"
-  for _ in $(seq 1 20); do
-    curl -s -o /dev/null http://127.0.0.1:8091/dgi && return 0
+stand_in() { # name, port, its arguments: a stand-in server of stubs/ on 127.0.0.1:port, logging to .run/name.log
+  stop_stand_in "$1"
+  nohup mono "$RUN/$1/$1.exe" "${@:3}" > "$RUN/$1.log" 2>&1 &
+  echo $! > "$RUN/$1.pid"
+  for _ in $(seq 1 30); do
+    curl -s -o /dev/null "http://127.0.0.1:$2/" && return 0
     sleep 0.5
   done
-  echo "the DGI stand-in did not start: see $RUN/dgi.log" >&2; return 1
+  echo "the stand-in $1 did not start: see $RUN/$1.log" >&2; return 1
 }
 
-stop_dgi() {
-  [ -f "$RUN/dgi.pid" ] && kill "$(cat "$RUN/dgi.pid")" 2>/dev/null || true
-  rm -f "$RUN/dgi.pid"
+stop_stand_in() {
+  [ -f "$RUN/$1.pid" ] && kill "$(cat "$RUN/$1.pid")" 2>/dev/null || true
+  rm -f "$RUN/$1.pid"
 }
+
+stop_all() { stop_site "$1"; stop_stand_in dgi; stop_stand_in sync; }
 
 case "${1:-}" in
   start)
-    build; cert; dgi; database cfe 0; site 8080 9000 cfe
+    build; cert; database cfe 0; site 8080 9000 cfe
+    stand_in dgi 8091 http://127.0.0.1:8091/; stand_in sync 8092 8092 "$RUN/sync.xml"
     echo "The invoice list: http://127.0.0.1:8080/wwfacturaelectronica.aspx" ;;
   test)
-    build; cert; dgi; trap 'stop_dgi' EXIT
-    database cfe_test 1; site 8081 9001 cfe_test
-    trap 'stop_site 8081; stop_dgi' EXIT
-    CFE_URL=http://127.0.0.1:8081/ CFE_CONNECTION="Host=127.0.0.1;Port=5432;Database=cfe_test;Username=cfe;Password=cfe" \
+    build; cert; database cfe_test 1; trap 'stop_all 8081' EXIT; site 8081 9001 cfe_test
+    rm -f "$RUN/sync-test.xml"; stand_in dgi 8091 http://127.0.0.1:8091/; stand_in sync 8092 8092 "$RUN/sync-test.xml"
+    CFE_SYNC_FILE=$RUN/sync-test.xml CFE_URL=http://127.0.0.1:8081/ CFE_CONNECTION="Host=127.0.0.1;Port=5432;Database=cfe_test;Username=cfe;Password=cfe" \
       dotnet test tests/cfe.tests.csproj -nologo ;;
   stop)
-    stop_site 8080; stop_dgi ;;
+    stop_all 8080 ;;
   *)
     echo "usage: ./run.sh start|test|stop" >&2; exit 2 ;;
 esac
