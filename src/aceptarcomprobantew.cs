@@ -29,18 +29,19 @@ namespace GeneXus.Programs {
             new procesoaceptarcomprobantesee(context ).execute( ref  AV8EmpresaId, ref  AV9FEFechaAlta, ref  AV10FECabId) ;
          }
          GxWebStd.set_html_headers( context, 0, "", "");
-         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Aceptar comprobante</title></head><body><h1>Aceptar comprobante</h1>") ;
+         GxWebStd.gx_page_start( context, "Aceptar comprobante");
+         context.WriteHtmlText( "<h1>Aceptar comprobante</h1>") ;
          context.WriteHtmlText( "<form id=\"MAINFORM\" method=\"post\" action=\"aceptarcomprobantew.aspx"+HttpUtility.HtmlAttributeEncode( gxparms)+"\">") ;
          /* Using cursor H00022 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
          if ( (pr_default.getStatus(0) != 101) )
          {
             context.WriteHtmlText( "<table>") ;
-            Row( "Emisor", H00022_A15FEEMIRznSoc[0]+" ("+H00022_A14FEEMIRUCEmisor[0]+")");
-            Row( "Comprobante", H00022_A4FEIDDocTipoCFE[0]+" "+H00022_A5FEIDDocSerie[0]+" "+H00022_A6FEIDDocNro[0]);
-            Row( "Total", StringUtil.LTrimStr( H00022_A48FETOTMntTotal[0], 18, 2));
-            Row( "Estado entre empresas", H00022_A232FEEstadoEntreEmpresas[0]);
-            Row( "Respuesta confirmada", (H00022_A384FERespuestaConfirmada[0] ? "Sí" : "No"));
+            GxWebStd.gx_label_row( context, "Emisor", H00022_A15FEEMIRznSoc[0]+" ("+H00022_A14FEEMIRUCEmisor[0]+")");
+            GxWebStd.gx_label_row( context, "Comprobante", H00022_A4FEIDDocTipoCFE[0]+" "+H00022_A5FEIDDocSerie[0]+" "+H00022_A6FEIDDocNro[0]);
+            GxWebStd.gx_label_row( context, "Total", StringUtil.LTrimStr( H00022_A48FETOTMntTotal[0], 18, 2));
+            GxWebStd.gx_label_row( context, "Estado entre empresas", H00022_A232FEEstadoEntreEmpresas[0]);
+            GxWebStd.gx_label_row( context, "Respuesta confirmada", (H00022_A384FERespuestaConfirmada[0] ? "Sí" : "No"));
             context.WriteHtmlText( "</table>") ;
             GxWebStd.gx_button_ctrl( context, "ACEPTAR", "Aceptar", 1);
          }
@@ -51,11 +52,6 @@ namespace GeneXus.Programs {
          pr_default.close(0);
          context.WriteHtmlText( "</form><p><a href=\"wwfacturaelectronica.aspx?true\">Volver</a></p></body></html>") ;
          context.CloseConnections();
-      }
-
-      void Row( string label, string value )
-      {
-         context.WriteHtmlText( "<tr><th>"+label+"</th><td>"+HttpUtility.HtmlEncode( StringUtil.Trim( value))+"</td></tr>") ;
       }
 
       public override void initialize( )

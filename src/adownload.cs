@@ -49,7 +49,7 @@ namespace GeneXus.Programs {
          if ( String.IsNullOrEmpty(StringUtil.Trim( AV14XML)) )
          {
             GxWebStd.set_html_headers( context, 0, "", "");
-            context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Sin XML</title></head><body>") ;
+            GxWebStd.gx_page_start( context, "Sin XML");
             context.WriteHtmlText( "<p>No hay XML guardado todavía para " + AV9Archivo + " " + StringUtil.LTrimStr( (decimal)(AV12Id), 15, 0) + ".</p></body></html>") ;
          }
          else

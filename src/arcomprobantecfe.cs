@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;
+using GeneXus.WebControls;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
@@ -38,7 +39,8 @@ namespace GeneXus.Programs {
          if ( (pr_default.getStatus(0) == 101) )
          {
             pr_default.close(0);
-            context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Comprobante</title></head><body><p>No existe el comprobante.</p></body></html>") ;
+            GxWebStd.gx_page_start( context, "Comprobante");
+            context.WriteHtmlText( "<p>No existe el comprobante.</p></body></html>") ;
             context.CloseConnections();
             return  ;
          }

@@ -24,16 +24,17 @@ namespace GeneXus.Programs {
          AV10FECabId = (long)(NumberUtil.Val( GetNextPar( ), "."));
          initialize();
          GxWebStd.set_html_headers( context, 0, "", "");
-         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Consulta de comprobante</title></head><body><h1>Consulta de comprobante</h1>") ;
+         GxWebStd.gx_page_start( context, "Consulta de comprobante");
+         context.WriteHtmlText( "<h1>Consulta de comprobante</h1>") ;
          /* Using cursor H00012 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
          if ( (pr_default.getStatus(0) != 101) )
          {
             context.WriteHtmlText( "<table>") ;
-            Row( "Comprobante", H00012_A4FEIDDocTipoCFE[0]+" "+H00012_A5FEIDDocSerie[0]+" "+H00012_A6FEIDDocNro[0]);
-            Row( "Estado", H00012_A103FECabEstadoFactura[0]);
-            Row( "Error", H00012_A154FEError[0]);
-            Row( "Sobre", StringUtil.LTrimStr( (decimal)(H00012_A157SobreId[0]), 15, 0));
+            GxWebStd.gx_label_row( context, "Comprobante", H00012_A4FEIDDocTipoCFE[0]+" "+H00012_A5FEIDDocSerie[0]+" "+H00012_A6FEIDDocNro[0]);
+            GxWebStd.gx_label_row( context, "Estado", H00012_A103FECabEstadoFactura[0]);
+            GxWebStd.gx_label_row( context, "Error", H00012_A154FEError[0]);
+            GxWebStd.gx_label_row( context, "Sobre", StringUtil.LTrimStr( (decimal)(H00012_A157SobreId[0]), 15, 0));
             context.WriteHtmlText( "</table><pre id=\"SOBREXML\">"+HttpUtility.HtmlEncode( H00012_A158SobreXML[0])+"</pre>") ;
          }
          else
@@ -43,11 +44,6 @@ namespace GeneXus.Programs {
          pr_default.close(0);
          context.WriteHtmlText( "<p><a href=\"wwfacturaelectronica.aspx\">Volver</a></p></body></html>") ;
          context.CloseConnections();
-      }
-
-      void Row( string label, string value )
-      {
-         context.WriteHtmlText( "<tr><th>"+label+"</th><td>"+HttpUtility.HtmlEncode( StringUtil.Trim( value))+"</td></tr>") ;
       }
 
       public override void initialize( )

@@ -3,6 +3,7 @@ using System.Web;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;
+using GeneXus.WebControls;
 namespace GeneXus.Programs {
    public class notauthorized : GXDataArea
    {
@@ -18,7 +19,7 @@ namespace GeneXus.Programs {
       public override void webExecute( )
       {
          AV8GxObject = GetNextPar( );
-         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>No autorizado</title></head><body>") ;
+         GxWebStd.gx_page_start( context, "No autorizado");
          context.WriteHtmlText( "<p>El programa " + HttpUtility.HtmlEncode( StringUtil.Trim( AV8GxObject)) + " no puede abrirse: no está autorizado.</p></body></html>") ;
       }
 

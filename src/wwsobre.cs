@@ -31,14 +31,18 @@ namespace GeneXus.Programs {
          AV11Cursor = (AV8EntreEmpresas ? 2 : 0);
          AV12Titulo = (AV8EntreEmpresas ? "Sobre entre empresas " : "Sobre ") + StringUtil.LTrimStr( (decimal)(AV9SobreId), 15, 0);
          GxWebStd.set_html_headers( context, 0, "", "");
-         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + AV12Titulo + "</title></head><body><h1>" + AV12Titulo + "</h1>") ;
+         GxWebStd.gx_page_start( context, AV12Titulo);
+         context.WriteHtmlText( "<h1>" + AV12Titulo + "</h1>") ;
          pr_default.execute(AV11Cursor, new Object[] {AV10Context.gxTpr_Empresaid, AV9SobreId});
          if ( (pr_default.getStatus(AV11Cursor) != 101) )
          {
-            context.WriteHtmlText( "<table id=\"SOBRE\">" + Fila( "Estado", P000A2_Estado[0]) + Fila( "Fecha", context.localUtil.TToC( P000A2_FechaHora[0], 8, 5, 0, 3, "/", ":", " "))) ;
+            context.WriteHtmlText( "<table id=\"SOBRE\">") ;
+            GxWebStd.gx_label_row( context, "Estado", P000A2_Estado[0]);
+            GxWebStd.gx_label_row( context, "Fecha", context.localUtil.TToC( P000A2_FechaHora[0], 8, 5, 0, 3, "/", ":", " "));
             if ( ! AV8EntreEmpresas )
             {
-               context.WriteHtmlText( Fila( "Consultar desde", context.localUtil.TToC( P000A2_ConsultaFechaHora[0], 8, 5, 0, 3, "/", ":", " ")) + Fila( "Token", P000A2_Token[0])) ;
+               GxWebStd.gx_label_row( context, "Consultar desde", context.localUtil.TToC( P000A2_ConsultaFechaHora[0], 8, 5, 0, 3, "/", ":", " "));
+               GxWebStd.gx_label_row( context, "Token", P000A2_Token[0]);
             }
             context.WriteHtmlText( "</table>") ;
          }
@@ -57,12 +61,6 @@ namespace GeneXus.Programs {
          pr_default.close(AV11Cursor+1);
          context.WriteHtmlText( "</table></body></html>") ;
          context.CloseConnections();
-      }
-
-      static string Fila( string label ,
-                          string value )
-      {
-         return "<tr><th>" + label + "</th><td>" + HttpUtility.HtmlEncode( value) + "</td></tr>";
       }
 
       public override void initialize( )

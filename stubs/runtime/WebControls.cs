@@ -186,6 +186,18 @@ namespace GeneXus.WebControls
          return "<img" + (id == "" ? "" : " id=\"" + id + "\"") + " src=\"" + HttpUtility.HtmlAttributeEncode(src) + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tooltip) + "\">";
       }
 
+      // A plain page of the program's own (no grid or form of the generator): its opening up to the body,
+      // and one labelled value of its table.
+      public static void gx_page_start( IGxContext context, string title )
+      {
+         context.WriteHtmlText("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + title + "</title></head><body>");
+      }
+
+      public static void gx_label_row( IGxContext context, string label, string value )
+      {
+         context.WriteHtmlText("<tr><th>" + label + "</th><td>" + HttpUtility.HtmlEncode(GeneXus.Utils.StringUtil.Trim(value)) + "</td></tr>");
+      }
+
       public static void set_html_headers( IGxContext context, int cache, string charset, string contentType )
       {
          if ( context.HttpContext != null )
