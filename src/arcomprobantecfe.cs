@@ -52,17 +52,17 @@ namespace GeneXus.Programs {
          Linea( "CFE tipo " + P000B2_A4FEIDDocTipoCFE[0] + "   Serie " + StringUtil.Trim( P000B2_A5FEIDDocSerie[0]) + "   Nro " + P000B2_A6FEIDDocNro[0] + "   Fecha " + context.localUtil.DToC( P000B2_A7FEIDDocFchEmis[0], 2, "/"));
          Linea( "");
          Linea( "Emisor: " + P000B2_A15FEEMIRznSoc[0] + "   RUT " + P000B2_A14FEEMIRUCEmisor[0]);
-         Linea( P000B2_A16FEEMIDomFiscal[0] + "  " + P000B2_A17FEEMICiudad[0] + "  " + P000B2_A18FEEMIDepartamento[0]);
+         Linea( P000B2_A22FEEMIDomFiscal[0] + "  " + P000B2_A23FEEMICiudad[0] + "  " + P000B2_A24FEEMIDepartamento[0]);
          Linea( "");
-         Linea( "Receptor: " + P000B2_A20FERECRznSocRecep[0] + "   Documento " + P000B2_A19FERECDocRecep[0]);
-         Linea( P000B2_A21FERECDirRecep[0] + "  " + P000B2_A22FERECCiudadRecep[0] + "  " + P000B2_A23FERECPaisRecep[0]);
+         Linea( "Receptor: " + P000B2_A28FERECRznSocRecep[0] + "   Documento " + P000B2_A27FERECDocRecep[0]);
+         Linea( P000B2_A29FERECDirRecep[0] + "  " + P000B2_A30FERECCiudadRecep[0] + "  " + P000B2_A296FERECPaisRecep[0]);
          Linea( "");
-         Linea( "Moneda " + P000B2_A24FETOTTpoMoneda[0]);
-         Linea( "No gravado " + Importe( P000B2_A25FETOTMntNoGrv[0]));
-         Linea( "Neto IVA tasa mínima " + Importe( P000B2_A26FETOTMntNetoIvaTasaMin[0]) + "   IVA " + Importe( P000B2_A28FETOTMntIVATasaMin[0]));
-         Linea( "Neto IVA tasa básica " + Importe( P000B2_A27FETOTMntNetoIVATasaBasica[0]) + "   IVA " + Importe( P000B2_A29FETOTMntIVATasaBasica[0]));
+         Linea( "Moneda " + P000B2_A34FETOTTpoMoneda[0]);
+         Linea( "No gravado " + Importe( P000B2_A36FETOTMntNoGrv[0]));
+         Linea( "Neto IVA tasa mínima " + Importe( P000B2_A40FETOTMntNetoIvaTasaMin[0]) + "   IVA " + Importe( P000B2_A45FETOTMntIVATasaMin[0]));
+         Linea( "Neto IVA tasa básica " + Importe( P000B2_A41FETOTMntNetoIVATasaBasica[0]) + "   IVA " + Importe( P000B2_A46FETOTMntIVATasaBasica[0]));
          Linea( "Total " + Importe( P000B2_A48FETOTMntTotal[0]));
-         Linea( "A pagar " + Importe( P000B2_A30FETOTMntPagar[0]));
+         Linea( "A pagar " + Importe( P000B2_A55FETOTMntPagar[0]));
          Linea( "");
          Linea( "Código de seguridad: " + AV12FEHash);
          pr_default.close(0);
@@ -93,26 +93,26 @@ namespace GeneXus.Programs {
          P000B2_A7FEIDDocFchEmis = new DateTime[] {DateTime.MinValue} ;
          P000B2_A14FEEMIRUCEmisor = new long[1] ;
          P000B2_A15FEEMIRznSoc = new string[] {""} ;
-         P000B2_A16FEEMIDomFiscal = new string[] {""} ;
-         P000B2_A17FEEMICiudad = new string[] {""} ;
-         P000B2_A18FEEMIDepartamento = new string[] {""} ;
-         P000B2_A19FERECDocRecep = new string[] {""} ;
-         P000B2_A20FERECRznSocRecep = new string[] {""} ;
-         P000B2_A21FERECDirRecep = new string[] {""} ;
-         P000B2_A22FERECCiudadRecep = new string[] {""} ;
-         P000B2_A23FERECPaisRecep = new string[] {""} ;
-         P000B2_A24FETOTTpoMoneda = new string[] {""} ;
-         P000B2_A25FETOTMntNoGrv = new decimal[1] ;
-         P000B2_A26FETOTMntNetoIvaTasaMin = new decimal[1] ;
-         P000B2_A27FETOTMntNetoIVATasaBasica = new decimal[1] ;
-         P000B2_A28FETOTMntIVATasaMin = new decimal[1] ;
-         P000B2_A29FETOTMntIVATasaBasica = new decimal[1] ;
+         P000B2_A22FEEMIDomFiscal = new string[] {""} ;
+         P000B2_A23FEEMICiudad = new string[] {""} ;
+         P000B2_A24FEEMIDepartamento = new string[] {""} ;
+         P000B2_A27FERECDocRecep = new string[] {""} ;
+         P000B2_A28FERECRznSocRecep = new string[] {""} ;
+         P000B2_A29FERECDirRecep = new string[] {""} ;
+         P000B2_A30FERECCiudadRecep = new string[] {""} ;
+         P000B2_A296FERECPaisRecep = new string[] {""} ;
+         P000B2_A34FETOTTpoMoneda = new string[] {""} ;
+         P000B2_A36FETOTMntNoGrv = new decimal[1] ;
+         P000B2_A40FETOTMntNetoIvaTasaMin = new decimal[1] ;
+         P000B2_A41FETOTMntNetoIVATasaBasica = new decimal[1] ;
+         P000B2_A45FETOTMntIVATasaMin = new decimal[1] ;
+         P000B2_A46FETOTMntIVATasaBasica = new decimal[1] ;
          P000B2_A48FETOTMntTotal = new decimal[1] ;
-         P000B2_A30FETOTMntPagar = new decimal[1] ;
+         P000B2_A55FETOTMntPagar = new decimal[1] ;
          pr_default = new DataStoreProvider(context, new arcomprobantecfe__default(),
             new Object[][] {
                 new Object[] {
-               P000B2_A4FEIDDocTipoCFE, P000B2_A5FEIDDocSerie, P000B2_A6FEIDDocNro, P000B2_A7FEIDDocFchEmis, P000B2_A14FEEMIRUCEmisor, P000B2_A15FEEMIRznSoc, P000B2_A16FEEMIDomFiscal, P000B2_A17FEEMICiudad, P000B2_A18FEEMIDepartamento, P000B2_A19FERECDocRecep, P000B2_A20FERECRznSocRecep, P000B2_A21FERECDirRecep, P000B2_A22FERECCiudadRecep, P000B2_A23FERECPaisRecep, P000B2_A24FETOTTpoMoneda, P000B2_A25FETOTMntNoGrv, P000B2_A26FETOTMntNetoIvaTasaMin, P000B2_A27FETOTMntNetoIVATasaBasica, P000B2_A28FETOTMntIVATasaMin, P000B2_A29FETOTMntIVATasaBasica, P000B2_A48FETOTMntTotal, P000B2_A30FETOTMntPagar
+               P000B2_A4FEIDDocTipoCFE, P000B2_A5FEIDDocSerie, P000B2_A6FEIDDocNro, P000B2_A7FEIDDocFchEmis, P000B2_A14FEEMIRUCEmisor, P000B2_A15FEEMIRznSoc, P000B2_A22FEEMIDomFiscal, P000B2_A23FEEMICiudad, P000B2_A24FEEMIDepartamento, P000B2_A27FERECDocRecep, P000B2_A28FERECRznSocRecep, P000B2_A29FERECDirRecep, P000B2_A30FERECCiudadRecep, P000B2_A296FERECPaisRecep, P000B2_A34FETOTTpoMoneda, P000B2_A36FETOTMntNoGrv, P000B2_A40FETOTMntNetoIvaTasaMin, P000B2_A41FETOTMntNetoIVATasaBasica, P000B2_A45FETOTMntIVATasaMin, P000B2_A46FETOTMntIVATasaBasica, P000B2_A48FETOTMntTotal, P000B2_A55FETOTMntPagar
                }
             }
          );
@@ -134,22 +134,22 @@ namespace GeneXus.Programs {
       private DateTime[] P000B2_A7FEIDDocFchEmis ;
       private long[] P000B2_A14FEEMIRUCEmisor ;
       private string[] P000B2_A15FEEMIRznSoc ;
-      private string[] P000B2_A16FEEMIDomFiscal ;
-      private string[] P000B2_A17FEEMICiudad ;
-      private string[] P000B2_A18FEEMIDepartamento ;
-      private string[] P000B2_A19FERECDocRecep ;
-      private string[] P000B2_A20FERECRznSocRecep ;
-      private string[] P000B2_A21FERECDirRecep ;
-      private string[] P000B2_A22FERECCiudadRecep ;
-      private string[] P000B2_A23FERECPaisRecep ;
-      private string[] P000B2_A24FETOTTpoMoneda ;
-      private decimal[] P000B2_A25FETOTMntNoGrv ;
-      private decimal[] P000B2_A26FETOTMntNetoIvaTasaMin ;
-      private decimal[] P000B2_A27FETOTMntNetoIVATasaBasica ;
-      private decimal[] P000B2_A28FETOTMntIVATasaMin ;
-      private decimal[] P000B2_A29FETOTMntIVATasaBasica ;
+      private string[] P000B2_A22FEEMIDomFiscal ;
+      private string[] P000B2_A23FEEMICiudad ;
+      private string[] P000B2_A24FEEMIDepartamento ;
+      private string[] P000B2_A27FERECDocRecep ;
+      private string[] P000B2_A28FERECRznSocRecep ;
+      private string[] P000B2_A29FERECDirRecep ;
+      private string[] P000B2_A30FERECCiudadRecep ;
+      private string[] P000B2_A296FERECPaisRecep ;
+      private string[] P000B2_A34FETOTTpoMoneda ;
+      private decimal[] P000B2_A36FETOTMntNoGrv ;
+      private decimal[] P000B2_A40FETOTMntNetoIvaTasaMin ;
+      private decimal[] P000B2_A41FETOTMntNetoIVATasaBasica ;
+      private decimal[] P000B2_A45FETOTMntIVATasaMin ;
+      private decimal[] P000B2_A46FETOTMntIVATasaBasica ;
       private decimal[] P000B2_A48FETOTMntTotal ;
-      private decimal[] P000B2_A30FETOTMntPagar ;
+      private decimal[] P000B2_A55FETOTMntPagar ;
    }
 
    public class arcomprobantecfe__default : DataStoreHelperBase

@@ -35,7 +35,7 @@ namespace GeneXus.Programs {
             GxWebStd.gx_label_row( context, "Estado", H00012_A103FECabEstadoFactura[0]);
             GxWebStd.gx_label_row( context, "Error", H00012_A154FEError[0]);
             GxWebStd.gx_label_row( context, "Sobre", StringUtil.LTrimStr( (decimal)(H00012_A157SobreId[0]), 15, 0));
-            context.WriteHtmlText( "</table><pre id=\"SOBREXML\">"+HttpUtility.HtmlEncode( H00012_A158SobreXML[0])+"</pre>") ;
+            context.WriteHtmlText( "</table><pre id=\"SOBREXML\">"+HttpUtility.HtmlEncode( H00012_A200SobreXML[0])+"</pre>") ;
          }
          else
          {
@@ -54,11 +54,11 @@ namespace GeneXus.Programs {
          H00012_A103FECabEstadoFactura = new string[] {""} ;
          H00012_A154FEError = new string[] {""} ;
          H00012_A157SobreId = new long[1] ;
-         H00012_A158SobreXML = new string[] {""} ;
+         H00012_A200SobreXML = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new consultacomprobantesession__default(),
             new Object[][] {
                 new Object[] {
-               H00012_A4FEIDDocTipoCFE, H00012_A5FEIDDocSerie, H00012_A6FEIDDocNro, H00012_A103FECabEstadoFactura, H00012_A154FEError, H00012_A157SobreId, H00012_A158SobreXML
+               H00012_A4FEIDDocTipoCFE, H00012_A5FEIDDocSerie, H00012_A6FEIDDocNro, H00012_A103FECabEstadoFactura, H00012_A154FEError, H00012_A157SobreId, H00012_A200SobreXML
                }
             }
          );
@@ -74,7 +74,7 @@ namespace GeneXus.Programs {
       private string[] H00012_A103FECabEstadoFactura ;
       private string[] H00012_A154FEError ;
       private long[] H00012_A157SobreId ;
-      private string[] H00012_A158SobreXML ;
+      private string[] H00012_A200SobreXML ;
    }
 
    public class consultacomprobantesession__default : DataStoreHelperBase

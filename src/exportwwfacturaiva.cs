@@ -31,8 +31,8 @@ namespace GeneXus.Programs {
             AV9Row["Documento"] = (aP16_ComprobantesExternos ? P001G2_A14FEEMIRUCEmisor[0].ToString() : P001G2_A27FERECDocRecep[0]);
             AV9Row["Razón social"] = (aP16_ComprobantesExternos ? P001G2_A15FEEMIRznSoc[0] : P001G2_A28FERECRznSocRecep[0]);
             AV9Row["Moneda"] = P001G2_A34FETOTTpoMoneda[0];
-            AV9Row["Neto IVA tasa mínima"] = P001G2_A41FETOTMntNetoIvaTasaMin[0];
-            AV9Row["Neto IVA tasa básica"] = P001G2_A42FETOTMntNetoIVATasaBasica[0];
+            AV9Row["Neto IVA tasa mínima"] = P001G2_A40FETOTMntNetoIvaTasaMin[0];
+            AV9Row["Neto IVA tasa básica"] = P001G2_A41FETOTMntNetoIVATasaBasica[0];
             AV9Row["IVA tasa mínima"] = P001G2_A45FETOTMntIVATasaMin[0];
             AV9Row["IVA tasa básica"] = P001G2_A46FETOTMntIVATasaBasica[0];
             AV9Row["Total"] = P001G2_A48FETOTMntTotal[0];
@@ -57,15 +57,15 @@ namespace GeneXus.Programs {
          P001G2_A27FERECDocRecep = new string[] {""} ;
          P001G2_A28FERECRznSocRecep = new string[] {""} ;
          P001G2_A34FETOTTpoMoneda = new string[] {""} ;
-         P001G2_A41FETOTMntNetoIvaTasaMin = new decimal[1] ;
-         P001G2_A42FETOTMntNetoIVATasaBasica = new decimal[1] ;
+         P001G2_A40FETOTMntNetoIvaTasaMin = new decimal[1] ;
+         P001G2_A41FETOTMntNetoIVATasaBasica = new decimal[1] ;
          P001G2_A45FETOTMntIVATasaMin = new decimal[1] ;
          P001G2_A46FETOTMntIVATasaBasica = new decimal[1] ;
          P001G2_A48FETOTMntTotal = new decimal[1] ;
          pr_default = new DataStoreProvider(context, new exportwwfacturaiva__default(),
             new Object[][] {
                 new Object[] {
-               P001G2_A2FEFechaAlta, P001G2_A3FECabId, P001G2_A4FEIDDocTipoCFE, P001G2_A5FEIDDocSerie, P001G2_A6FEIDDocNro, P001G2_A7FEIDDocFchEmis, P001G2_A14FEEMIRUCEmisor, P001G2_A15FEEMIRznSoc, P001G2_A27FERECDocRecep, P001G2_A28FERECRznSocRecep, P001G2_A34FETOTTpoMoneda, P001G2_A41FETOTMntNetoIvaTasaMin, P001G2_A42FETOTMntNetoIVATasaBasica, P001G2_A45FETOTMntIVATasaMin, P001G2_A46FETOTMntIVATasaBasica, P001G2_A48FETOTMntTotal
+               P001G2_A2FEFechaAlta, P001G2_A3FECabId, P001G2_A4FEIDDocTipoCFE, P001G2_A5FEIDDocSerie, P001G2_A6FEIDDocNro, P001G2_A7FEIDDocFchEmis, P001G2_A14FEEMIRUCEmisor, P001G2_A15FEEMIRznSoc, P001G2_A27FERECDocRecep, P001G2_A28FERECRznSocRecep, P001G2_A34FETOTTpoMoneda, P001G2_A40FETOTMntNetoIvaTasaMin, P001G2_A41FETOTMntNetoIVATasaBasica, P001G2_A45FETOTMntIVATasaMin, P001G2_A46FETOTMntIVATasaBasica, P001G2_A48FETOTMntTotal
                }
             }
          );
@@ -84,8 +84,8 @@ namespace GeneXus.Programs {
       private string[] P001G2_A27FERECDocRecep ;
       private string[] P001G2_A28FERECRznSocRecep ;
       private string[] P001G2_A34FETOTTpoMoneda ;
-      private decimal[] P001G2_A41FETOTMntNetoIvaTasaMin ;
-      private decimal[] P001G2_A42FETOTMntNetoIVATasaBasica ;
+      private decimal[] P001G2_A40FETOTMntNetoIvaTasaMin ;
+      private decimal[] P001G2_A41FETOTMntNetoIVATasaBasica ;
       private decimal[] P001G2_A45FETOTMntIVATasaMin ;
       private decimal[] P001G2_A46FETOTMntIVATasaBasica ;
       private decimal[] P001G2_A48FETOTMntTotal ;

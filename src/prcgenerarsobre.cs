@@ -35,7 +35,7 @@ namespace GeneXus.Programs {
          {
             AV8SobreId = P00062_AV8SobreId[0];
             AV9FechaHora = DateTime.Now;
-            AV10SobreXML = "<EnvioCFE xmlns=\"http://cfe.dgi.gub.uy\" version=\"1.0\"><Caratula version=\"1.0\"><RUCEmisor>" + P00062_A603EmpresaRUC[0] + "</RUCEmisor><Idemisor>" + AV8SobreId + "</Idemisor><CantCFE>1</CantCFE><Fecha>" + AV9FechaHora.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</Fecha></Caratula>" + P00062_A158FEXMLFirmadoSinSobre[0] + "</EnvioCFE>";
+            AV10SobreXML = "<EnvioCFE xmlns=\"http://cfe.dgi.gub.uy\" version=\"1.0\"><Caratula version=\"1.0\"><RUCEmisor>" + P00062_A603EmpresaRUC[0] + "</RUCEmisor><Idemisor>" + AV8SobreId + "</Idemisor><CantCFE>1</CantCFE><Fecha>" + AV9FechaHora.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</Fecha></Caratula>" + P00062_A156FEXMLFirmadoSinSobre[0] + "</EnvioCFE>";
             /* Using cursor P00063 */
             pr_default.execute(1, new Object[] {A1EmpresaId, AV8SobreId, AV9FechaHora, AV10SobreXML});
             /* Using cursor P00064 */
@@ -47,13 +47,13 @@ namespace GeneXus.Programs {
 
       public void initialize( )
       {
-         P00062_A158FEXMLFirmadoSinSobre = new string[] {""} ;
+         P00062_A156FEXMLFirmadoSinSobre = new string[] {""} ;
          P00062_A603EmpresaRUC = new long[1] ;
          P00062_AV8SobreId = new long[1] ;
          pr_default = new DataStoreProvider(context, new prcgenerarsobre__default(),
             new Object[][] {
                 new Object[] {
-               P00062_A158FEXMLFirmadoSinSobre, P00062_A603EmpresaRUC, P00062_AV8SobreId
+               P00062_A156FEXMLFirmadoSinSobre, P00062_A603EmpresaRUC, P00062_AV8SobreId
                }
                , new Object[] {
                }
@@ -70,7 +70,7 @@ namespace GeneXus.Programs {
       private DateTime AV9FechaHora ;
       private string AV10SobreXML ;
       private IDataStoreProvider pr_default ;
-      private string[] P00062_A158FEXMLFirmadoSinSobre ;
+      private string[] P00062_A156FEXMLFirmadoSinSobre ;
       private long[] P00062_A603EmpresaRUC ;
       private long[] P00062_AV8SobreId ;
    }

@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
          pr_default.execute(AV11Cursor+1, new Object[] {AV10Context.gxTpr_Empresaid, AV9SobreId});
          while ( (pr_default.getStatus(AV11Cursor+1) != 101) )
          {
-            context.WriteHtmlText( "<tr><td>" + context.localUtil.DToC( P000A3_A2FEFechaAlta[0], 2, "/") + "</td><td>" + P000A3_A3FECabId[0] + "</td><td>" + P000A3_A4FEIDDocTipoCFE[0] + "</td><td>" + HttpUtility.HtmlEncode( P000A3_A5FEIDDocSerie[0]) + "</td><td>" + P000A3_A6FEIDDocNro[0] + "</td><td>" + HttpUtility.HtmlEncode( P000A3_Estado[0]) + "</td><td>" + HttpUtility.HtmlEncode( P000A3_A38FEError[0]) + "</td></tr>") ;
+            context.WriteHtmlText( "<tr><td>" + context.localUtil.DToC( P000A3_A2FEFechaAlta[0], 2, "/") + "</td><td>" + P000A3_A3FECabId[0] + "</td><td>" + P000A3_A4FEIDDocTipoCFE[0] + "</td><td>" + HttpUtility.HtmlEncode( P000A3_A5FEIDDocSerie[0]) + "</td><td>" + P000A3_A6FEIDDocNro[0] + "</td><td>" + HttpUtility.HtmlEncode( P000A3_Estado[0]) + "</td><td>" + HttpUtility.HtmlEncode( P000A3_A154FEError[0]) + "</td></tr>") ;
             pr_default.readNext(AV11Cursor+1);
          }
          pr_default.close(AV11Cursor+1);
@@ -75,9 +75,9 @@ namespace GeneXus.Programs {
          P000A3_A5FEIDDocSerie = new string[] {""} ;
          P000A3_A6FEIDDocNro = new int[1] ;
          P000A3_Estado = new string[] {""} ;
-         P000A3_A38FEError = new string[] {""} ;
+         P000A3_A154FEError = new string[] {""} ;
          Object[] sobre = new Object[] {P000A2_Estado, P000A2_FechaHora, P000A2_ConsultaFechaHora, P000A2_Token};
-         Object[] facturas = new Object[] {P000A3_A2FEFechaAlta, P000A3_A3FECabId, P000A3_A4FEIDDocTipoCFE, P000A3_A5FEIDDocSerie, P000A3_A6FEIDDocNro, P000A3_Estado, P000A3_A38FEError};
+         Object[] facturas = new Object[] {P000A3_A2FEFechaAlta, P000A3_A3FECabId, P000A3_A4FEIDDocTipoCFE, P000A3_A5FEIDDocSerie, P000A3_A6FEIDDocNro, P000A3_Estado, P000A3_A154FEError};
          pr_default = new DataStoreProvider(context, new wwsobre__default(),
             new Object[][] {sobre, facturas, sobre, facturas}
          );
@@ -99,7 +99,7 @@ namespace GeneXus.Programs {
       private string[] P000A3_A5FEIDDocSerie ;
       private int[] P000A3_A6FEIDDocNro ;
       private string[] P000A3_Estado ;
-      private string[] P000A3_A38FEError ;
+      private string[] P000A3_A154FEError ;
    }
 
    /// <summary>
