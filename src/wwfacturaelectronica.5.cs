@@ -266,7 +266,7 @@ namespace GeneXus.Programs
          if ( AV44Existe )
          {
             new getextradatafactura(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  AV68extraData) ;
-            AV69sobre.Load(AV31empresaID, A157SobreId);
+            AV69sobre.Load(AV31empresaID, AV22sobreId);
             // The shared temporary is reset again because it is passed on to the upgrade call.
             GXt_dtime2 = DateTimeUtil.ResetTime( A2FEFechaAlta ) ;
             AV71WSUpgradeFactura.execute(A1EmpresaId, GXt_dtime2, A321FEFacturaIdUnico, AV68extraData, ref  AV40SincErrorMsg, ref  AV39sincOk);
