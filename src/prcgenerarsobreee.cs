@@ -39,7 +39,7 @@ namespace GeneXus.Programs {
             AV11SobreEEId = P000E3_A236SobreEEId[0] + 1;
             pr_default.close(1);
             AV12FechaHora = DateTime.Now;
-            AV13CFE = Regex.Replace(P000E2_A156FEXMLFirmadoSinSobre[0], "^\\s*<\\?xml[^>]*\\?>", "");
+            AV13CFE = P000E2_A156FEXMLFirmadoSinSobre[0];
             AV14SobreEEXML = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><DGICFE:EnvioCFE_entreEmpresas xmlns:DGICFE=\"http://cfe.dgi.gub.uy\" version=\"1.0\"><DGICFE:Caratula version=\"1.0\">"
                + "<DGICFE:RutReceptor>" + SecurityElement.Escape(P000E2_A27FERECDocRecep[0].Trim()) + "</DGICFE:RutReceptor>"
                + "<DGICFE:RUCEmisor>" + P000E2_A14FEEMIRUCEmisor[0] + "</DGICFE:RUCEmisor>"

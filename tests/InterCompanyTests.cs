@@ -32,7 +32,7 @@ namespace Cfe.Tests
       [Fact]
       public void EnvelopeForTheReceivingCompany( )
       {
-         Site.Invoice(1, 0, "FEEstadoEntreEmpresas, FEXMLFirmadoSinSobre, FERECDocRecep, FEEMIRUCEmisor", "FS", "<?xml version=\"1.0\"?><CFE><X509Certificate>QUJD</X509Certificate></CFE>", "219999990011", 210000000012L);
+         Site.Invoice(1, 0, "FEEstadoEntreEmpresas, FEXMLFirmadoSinSobre, FERECDocRecep, FEEMIRUCEmisor", "FS", "<CFE><X509Certificate>QUJD</X509Certificate></CFE>", "219999990011", 210000000012L);
          new Site().Get("wwfacturaelectronica.aspx").Post("vENVIARCORREO", "0001");
          Assert.Equal("1 PS", Value("SELECT SobreEEId || ' ' || FEEstadoEntreEmpresas FROM FacturaElectronica"));
          XElement envelope = XElement.Parse(Value("SELECT SobreEEXML FROM SobreEE WHERE EmpresaId = 1 AND SobreEEId = 1"));
