@@ -65,7 +65,9 @@ namespace GeneXus.Programs {
          doc.PreserveWhitespace = true;
          XmlElement cfe = (XmlElement)doc.AppendChild(doc.CreateElement("CFE", ns));
          cfe.SetAttribute("version", "1.0");
-         XmlElement comprobante = Add(cfe, ((tipo%100) < 11) ? "eTck" : (((tipo%100) == 81) ? "eRem" : (((tipo%100) == 82) ? "eResg" : "eFact")), "");
+         // The element is the kind that the type's last two digits name.
+         short clase = (short)(tipo%100);
+         XmlElement comprobante = Add(cfe, ((clase < 11) || ((clase > 30) && (clase < 41))) ? "eTck" : (((clase > 20) && (clase < 24)) ? "eFact_Exp" : ((clase == 24) ? "eRem_Exp" : ((clase == 81) ? "eRem" : ((clase == 82) ? "eResg" : "eFact")))), "");
          Add(comprobante, "TmstFirma", AV11TmstFirma.ToString("yyyy-MM-ddTHH:mm:sszzz"));
          XmlElement encabezado = Add(comprobante, "Encabezado", "");
          XmlElement grupo = null;
@@ -106,18 +108,16 @@ namespace GeneXus.Programs {
       public void initialize( )
       {
          AV9Elementos = new string[] {"IdDoc/TipoCFE", "IdDoc/Serie", "IdDoc/Nro", "IdDoc/FchEmis", "IdDoc/FmaPago", "IdDoc/FchVenc", "Emisor/RUCEmisor", "Emisor/RznSoc", "Emisor/CdgDGISucur", "Emisor/DomFiscal", "Emisor/Ciudad", "Emisor/Departamento", "Receptor/TipoDocRecep", "Receptor/CodPaisRecep", "Receptor/DocRecep", "Receptor/RznSocRecep", "Receptor/DirRecep", "Receptor/CiudadRecep", "Totales/TpoMoneda", "Totales/TpoCambio", "Totales/MntNoGrv", "Totales/MntNetoIvaTasaMin", "Totales/MntNetoIVATasaBasica", "Totales/IVATasaMin", "Totales/IVATasaBasica", "Totales/MntIVATasaMin", "Totales/MntIVATasaBasica", "Totales/MntTotal", "Totales/CantLinDet", "Totales/MntPagar", "CAEData/CAE_ID", "CAEData/DNro", "CAEData/HNro", "CAEData/FecVenc"};
-         P00042_A103FECabEstadoFactura = new string[] {""} ;
          P00042_A606EmpresaCertificado = new string[] {""} ;
          P00042_A607EmpresaCertificadoClave = new string[] {""} ;
          P00042_AV10Valor = new string[AV9Elementos.Length][] ;
-         Object[] buffers = new Object[3+AV9Elementos.Length] ;
-         buffers[0] = P00042_A103FECabEstadoFactura;
-         buffers[1] = P00042_A606EmpresaCertificado;
-         buffers[2] = P00042_A607EmpresaCertificadoClave;
+         Object[] buffers = new Object[2+AV9Elementos.Length] ;
+         buffers[0] = P00042_A606EmpresaCertificado;
+         buffers[1] = P00042_A607EmpresaCertificadoClave;
          for ( int i = 0 ; i < AV9Elementos.Length ; i++ )
          {
             P00042_AV10Valor[i] = new string[] {""} ;
-            buffers[3+i] = P00042_AV10Valor[i];
+            buffers[2+i] = P00042_AV10Valor[i];
          }
          pr_default = new DataStoreProvider(context, new procesarcfe__default(),
             new Object[][] {
@@ -140,7 +140,6 @@ namespace GeneXus.Programs {
       private string AV12XML ;
       private string AV13Hash ;
       private IDataStoreProvider pr_default ;
-      private string[] P00042_A103FECabEstadoFactura ;
       private string[] P00042_A606EmpresaCertificado ;
       private string[] P00042_A607EmpresaCertificadoClave ;
       private string[][] P00042_AV10Valor ;
@@ -151,7 +150,7 @@ namespace GeneXus.Programs {
       public override Cursor[] getCursors( )
       {
          return new Cursor[] {
-             new ForEachCursor("P00042", "SELECT T1.FECabEstadoFactura, T2.EmpresaCertificado, T2.EmpresaCertificadoClave, T1.FEIDDocTipoCFE, T1.FEIDDocSerie, T1.FEIDDocNro, to_char(T1.FEIDDocFchEmis, 'YYYY-MM-DD'), T1.FEIDDocFmaPago, to_char(T1.FEIDDocFchVenc, 'YYYY-MM-DD'), T1.FEEMIRUCEmisor, T1.FEEMIRznSoc, T1.FEEMICdgDGISucur, T1.FEEMIDomFiscal, T1.FEEMICiudad, T1.FEEMIDepartamento, T1.FERECTipoDocRecep, T1.FERECCodPaisRecep, T1.FERECDocRecep, T1.FERECRznSocRecep, T1.FERECDirRecep, T1.FERECCiudadRecep, T1.FETOTTpoMoneda, T1.FETOTTpoCambio::text, T1.FETOTMntNoGrv::text, T1.FETOTMntNetoIvaTasaMin::text, T1.FETOTMntNetoIVATasaBasica::text, T1.FETOTIVATasaMin::text, T1.FETOTIVATasaBasica::text, T1.FETOTMntIVATasaMin::text, T1.FETOTMntIVATasaBasica::text, T1.FETOTMntTotal::text, T1.FETOTCantLinDet, T1.FETOTMntPagar::text, T1.FECAENA, T1.FECAEDnro, T1.FECAEHnro, to_char(T1.FECAEFVD, 'YYYY-MM-DD') FROM FacturaElectronica T1 JOIN Empresa T2 ON T2.EmpresaId = T1.EmpresaId WHERE T1.EmpresaId = ? AND T1.FEFechaAlta = ? AND T1.FECabId = ?")
+             new ForEachCursor("P00042", "SELECT T2.EmpresaCertificado, T2.EmpresaCertificadoClave, T1.FEIDDocTipoCFE, T1.FEIDDocSerie, T1.FEIDDocNro, to_char(T1.FEIDDocFchEmis, 'YYYY-MM-DD'), T1.FEIDDocFmaPago, to_char(T1.FEIDDocFchVenc, 'YYYY-MM-DD'), T1.FEEMIRUCEmisor, T1.FEEMIRznSoc, T1.FEEMICdgDGISucur, T1.FEEMIDomFiscal, T1.FEEMICiudad, T1.FEEMIDepartamento, T1.FERECTipoDocRecep, T1.FERECCodPaisRecep, T1.FERECDocRecep, T1.FERECRznSocRecep, T1.FERECDirRecep, T1.FERECCiudadRecep, T1.FETOTTpoMoneda, T1.FETOTTpoCambio::text, T1.FETOTMntNoGrv::text, T1.FETOTMntNetoIvaTasaMin::text, T1.FETOTMntNetoIVATasaBasica::text, T1.FETOTIVATasaMin::text, T1.FETOTIVATasaBasica::text, T1.FETOTMntIVATasaMin::text, T1.FETOTMntIVATasaBasica::text, T1.FETOTMntTotal::text, T1.FETOTCantLinDet, T1.FETOTMntPagar::text, T1.FECAENA, T1.FECAEDnro, T1.FECAEHnro, to_char(T1.FECAEFVD, 'YYYY-MM-DD') FROM FacturaElectronica T1 JOIN Empresa T2 ON T2.EmpresaId = T1.EmpresaId WHERE T1.EmpresaId = ? AND T1.FEFechaAlta = ? AND T1.FECabId = ?")
             ,new UpdateCursor("P00043", "UPDATE FacturaElectronica SET FEXMLFirmadoSinSobre=?, FEHash=?, FECabTmstFirma=?, FECabEstadoFactura=?, FEError=? WHERE EmpresaId = ? AND FEFechaAlta = ? AND FECabId = ?")
             ,new UpdateCursor("P00044", "UPDATE FacturaElectronica SET FECabEstadoFactura=?, FEError=? WHERE EmpresaId = ? AND FEFechaAlta = ? AND FECabId = ?")
          };

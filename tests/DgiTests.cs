@@ -67,6 +67,12 @@ namespace Cfe.Tests
          Assert.Contains("<DigestValue>" + Get("FEHash", 1) + "</DigestValue>", Get("FEXMLFirmadoSinSobre", 1));
          Assert.NotEqual("", Get("FECabTmstFirma", 1));
          Assert.Contains("title=\"Comprobante Correcto pendiente de envio a DGI\"", page.Html);
+         Assert.Contains("<eFact>", Get("FEXMLFirmadoSinSobre", 1));
+         // An export invoice gets the export element.
+         Invoice(2, "PF");
+         Site.Sql("UPDATE FacturaElectronica SET FEIDDocTipoCFE = 121 WHERE FECabId = 2");
+         Act("vGENERARCFE", 2);
+         Assert.Contains("<eFact_Exp>", Get("FEXMLFirmadoSinSobre", 2));
       }
 
       [Fact]
