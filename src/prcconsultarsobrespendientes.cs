@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
@@ -38,14 +37,26 @@ namespace GeneXus.Programs {
             new prcgetparm(context ).execute(  "DGIURL", out  AV8URL) ;
             try
             {
-               AV9ACK = new WebClient { Encoding = Encoding.UTF8 }.UploadString(StringUtil.Trim( AV8URL), "<ConsultaEstado><Token>" + P00092_A201SobreToken[0] + "</Token></ConsultaEstado>");
+               AV10Cliente = new WebClient();
+               AV10Cliente.Encoding = Encoding.UTF8;
+               AV9ACK = AV10Cliente.UploadString(StringUtil.Trim( AV8URL), "<ConsultaEstado><Token>" + P00092_A201SobreToken[0] + "</Token></ConsultaEstado>");
                XElement ack = XElement.Parse(AV9ACK);
                /* Using cursor P00093 */
                pr_default.execute(1, new Object[] {AV9ACK, A1EmpresaId, A157SobreId});
                foreach ( XElement det in ack.Elements("ACKCFE_Det") )
                {
+                  AV11Motivos = "";
+                  foreach ( XElement motivo in det.Elements("Motivo") )
+                  {
+                     AV11Motivos = AV11Motivos + ((String.IsNullOrEmpty(AV11Motivos)) ? "" : "; ") + motivo.Value;
+                  }
+                  A5FEIDDocSerie = "";
+                  if ( det.Element("Serie") != null )
+                  {
+                     A5FEIDDocSerie = det.Element("Serie").Value;
+                  }
                   /* Using cursor P00094 */
-                  pr_default.execute(2, new Object[] {(string)det.Element("Estado"), String.Join("; ", det.Elements("Motivo").Select(m => m.Value)), A1EmpresaId, A157SobreId, (short)(NumberUtil.Val( (string)det.Element("TipoCFE"), ".")), (string)det.Element("Serie") ?? "", (int)(NumberUtil.Val( (string)det.Element("NroCFE"), "."))});
+                  pr_default.execute(2, new Object[] {(string)det.Element("Estado"), AV11Motivos, A1EmpresaId, A157SobreId, (short)(NumberUtil.Val( (string)det.Element("TipoCFE"), ".")), A5FEIDDocSerie, (int)(NumberUtil.Val( (string)det.Element("NroCFE"), "."))});
                }
             }
             catch ( Exception e )
@@ -80,6 +91,9 @@ namespace GeneXus.Programs {
       private long A157SobreId ;
       private string AV8URL ;
       private string AV9ACK ;
+      private WebClient AV10Cliente ;
+      private string AV11Motivos ;
+      private string A5FEIDDocSerie ;
       private IDataStoreProvider pr_default ;
       private string[] P00092_A201SobreToken ;
    }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
@@ -38,13 +37,30 @@ namespace GeneXus.Programs {
             new prcgetparm(context ).execute(  "DGIURL", out  AV8URL) ;
             try
             {
-               AV9ACK = new WebClient { Encoding = Encoding.UTF8 }.UploadString(StringUtil.Trim( AV8URL), P00082_A200SobreXML[0]);
+               AV13Cliente = new WebClient();
+               AV13Cliente.Encoding = Encoding.UTF8;
+               AV9ACK = AV13Cliente.UploadString(StringUtil.Trim( AV8URL), P00082_A200SobreXML[0]);
                XElement ack = XElement.Parse(AV9ACK);
                AV10Estado = (((string)ack.Element("Estado") == "AS") ? "CT" : "BS");
-               AV11Motivos = String.Join("; ", ack.Elements("Motivo").Select(m => m.Value));
-               AV12ConsultaFechaHora = (DateTime?)ack.Element("Fechahora");
+               AV11Motivos = "";
+               foreach ( XElement motivo in ack.Elements("Motivo") )
+               {
+                  AV11Motivos = AV11Motivos + ((String.IsNullOrEmpty(AV11Motivos)) ? "" : "; ") + motivo.Value;
+               }
+               A201SobreToken = "";
+               if ( ack.Element("Token") != null )
+               {
+                  A201SobreToken = ack.Element("Token").Value;
+               }
+               A199SobreConsultaFechaHora = DateTime.MinValue;
+               n199SobreConsultaFechaHora = true;
+               if ( ack.Element("Fechahora") != null )
+               {
+                  A199SobreConsultaFechaHora = (DateTime)ack.Element("Fechahora");
+                  n199SobreConsultaFechaHora = false;
+               }
                /* Using cursor P00083 */
-               pr_default.execute(1, new Object[] {(string)ack.Element("Token") ?? "", AV9ACK, ! AV12ConsultaFechaHora.HasValue, AV12ConsultaFechaHora ?? DateTime.MinValue, AV10Estado, A1EmpresaId, A157SobreId});
+               pr_default.execute(1, new Object[] {A201SobreToken, AV9ACK, n199SobreConsultaFechaHora, A199SobreConsultaFechaHora, AV10Estado, A1EmpresaId, A157SobreId});
             }
             catch ( Exception e )
             {
@@ -80,7 +96,10 @@ namespace GeneXus.Programs {
       private string AV9ACK ;
       private string AV10Estado ;
       private string AV11Motivos ;
-      private DateTime? AV12ConsultaFechaHora ;
+      private string A201SobreToken ;
+      private DateTime A199SobreConsultaFechaHora ;
+      private bool n199SobreConsultaFechaHora ;
+      private WebClient AV13Cliente ;
       private IDataStoreProvider pr_default ;
       private string[] P00082_A200SobreXML ;
    }
