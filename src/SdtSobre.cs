@@ -24,15 +24,15 @@ namespace GeneXus.Programs {
          gxTpr_Sobreid = aP1_SobreId;
          gxTpr_Sobrexml = "";
          gxTpr_Sobreestado = "";
-         string[] P00042_SobreXML = new string[] {""} ;
-         string[] P00042_SobreEstado = new string[] {""} ;
-         IDataStoreProvider pr_default = new DataStoreProvider(context, new SdtSobre__default(), new Object[][] { new Object[] { P00042_SobreXML, P00042_SobreEstado } });
-         /* Using cursor P00042 */
+         string[] P000G2_SobreXML = new string[] {""} ;
+         string[] P000G2_SobreEstado = new string[] {""} ;
+         IDataStoreProvider pr_default = new DataStoreProvider(context, new SdtSobre__default(), new Object[][] { new Object[] { P000G2_SobreXML, P000G2_SobreEstado } });
+         /* Using cursor P000G2 */
          pr_default.execute(0, new Object[] {aP0_EmpresaId, aP1_SobreId});
          if ( pr_default.getStatus(0) != 101 )
          {
-            gxTpr_Sobrexml = P00042_SobreXML[0];
-            gxTpr_Sobreestado = P00042_SobreEstado[0];
+            gxTpr_Sobrexml = P000G2_SobreXML[0];
+            gxTpr_Sobreestado = P000G2_SobreEstado[0];
          }
          pr_default.close(0);
       }
@@ -43,7 +43,7 @@ namespace GeneXus.Programs {
       public override Cursor[] getCursors( )
       {
          return new Cursor[] {
-             new ForEachCursor("P00042", "SELECT SobreXML, SobreEstado FROM Sobre WHERE EmpresaId = ? AND SobreId = ?")
+             new ForEachCursor("P000G2", "SELECT SobreXML, SobreEstado FROM Sobre WHERE EmpresaId = ? AND SobreId = ?")
          };
       }
 

@@ -35,11 +35,11 @@ namespace GeneXus.Programs {
          AV9Session = context.GetSession();
          if ( ! AV8Context.FromXml(AV9Session.Get("Context"), "") )
          {
-            /* Using cursor P00032 */
+            /* Using cursor P000H2 */
             pr_default.execute(0, new Object[] {});
             if ( (pr_default.getStatus(0) != 101) )
             {
-               AV8Context.gxTpr_Empresaid = P00032_A1EmpresaId[0];
+               AV8Context.gxTpr_Empresaid = P000H2_A1EmpresaId[0];
                AV9Session.Set("Context", AV8Context.ToXml(false, true, "Context", "cfe.invoices.example"));
             }
             pr_default.close(0);
@@ -49,11 +49,11 @@ namespace GeneXus.Programs {
 
       public void initialize( )
       {
-         P00032_A1EmpresaId = new long[1] ;
+         P000H2_A1EmpresaId = new long[1] ;
          pr_default = new DataStoreProvider(context, new loadcontext__default(),
             new Object[][] {
                 new Object[] {
-               P00032_A1EmpresaId
+               P000H2_A1EmpresaId
                }
             }
          );
@@ -62,7 +62,7 @@ namespace GeneXus.Programs {
       private SdtContext AV8Context ;
       private IGxSession AV9Session ;
       private IDataStoreProvider pr_default ;
-      private long[] P00032_A1EmpresaId ;
+      private long[] P000H2_A1EmpresaId ;
    }
 
    public class loadcontext__default : DataStoreHelperBase
@@ -70,7 +70,7 @@ namespace GeneXus.Programs {
       public override Cursor[] getCursors( )
       {
          return new Cursor[] {
-             new ForEachCursor("P00032", "SELECT EmpresaId FROM Empresa ORDER BY EmpresaId LIMIT 1")
+             new ForEachCursor("P000H2", "SELECT EmpresaId FROM Empresa ORDER BY EmpresaId LIMIT 1")
          };
       }
 

@@ -28,7 +28,7 @@ namespace GeneXus.Programs {
       /// </summary>
       void executePrivate( )
       {
-         /* Using cursor P000B2 */
+         /* Using cursor P000I2 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
          this.cleanup();
       }
@@ -54,7 +54,7 @@ namespace GeneXus.Programs {
       public override Cursor[] getCursors( )
       {
          return new Cursor[] {
-             new UpdateCursor("P000B2", "UPDATE FacturaElectronica SET FEError = '' WHERE EmpresaId = ? AND FEFechaAlta = ? AND FECabId = ?")
+             new UpdateCursor("P000I2", "UPDATE FacturaElectronica SET FEError = '' WHERE EmpresaId = ? AND FEFechaAlta = ? AND FECabId = ?")
          };
       }
 
