@@ -697,129 +697,442 @@ namespace GeneXus.Programs {
          );
       }
 
-      private short RcdFound73, AnyError, IsConfirmed ;
-      private string Gx_mode, sMode73 ;
-      private long Z1EmpresaId, Z3FECabId ;
+      private short RcdFound73 ;
+      private short AnyError ;
+      private short IsConfirmed ;
+      private string Gx_mode ;
+      private string sMode73 ;
+      private long Z1EmpresaId ;
+      private long Z3FECabId ;
       private DateTime Z2FEFechaAlta ;
       private new msglist GX_msglist ;
       private IDataStoreProvider pr_default ;
-      private short A4FEIDDocTipoCFE, A8FEIDDocTipoTraslado, A11FEIDDocMntBruto, A12FEIDDocFmaPago, A312FEIDDocModVenta,
-         A313FEIDDocViaTransp, A21FEEMICdgDGISucur, A25FERECTipoDocRecep, A50FETOTCantLinDet, A224FECabAptaResumen,
-         A225FECabSuperaTope, A404FECFTipoDocMdte, A310FEFacturaEsExterna, A427FECorreoReceptorPDFEnviado,
-         A324FEFacturaSincronizada, A493FEFacturaSincornizadaInstalaci, A344FEFinInterfase, A494FECompSolucionado,
-         A495FEIDDocOriginalTipoCFE ;
-      private int A6FEIDDocNro, A340FENroOrdId, A341FENroOrdIdEE, A497FEIDDocOriginalNro ;
-      private long A1EmpresaId, A157SobreId, A236SobreEEId, A3FECabId, A14FEEMIRUCEmisor, A105FECAEDnro, A106FECAEHnro,
-         A107FECAENA, A403FECFRucEmisor ;
-      private decimal A35FETOTTpoCambio, A36FETOTMntNoGrv, A37FETOTMntExpoyAsim, A38FETOTMntImpuestoPerc, A39FETOTMntIVaenSusp,
-         A40FETOTMntNetoIvaTasaMin, A41FETOTMntNetoIVATasaBasica, A42FETOTMntNetoIVAOtra, A43FETOTIVATasaMin,
-         A44FETOTIVATasaBasica, A45FETOTMntIVATasaMin, A46FETOTMntIVATasaBasica, A47FETOTMntIVAOtra, A48FETOTMntTotal,
-         A49FETOTMntTotRetenido, A433FETOTMntTotCredFisc, A54FETOTMontoNF, A55FETOTMntPagar ;
-      private DateTime A2FEFechaAlta, A7FEIDDocFchEmis, A9FEIDDocPeriodoDesde, A10FEIDDocPeriodoHasta, A13FEIDDocFchVenc,
-         A102FECabTmstFirma, A104FECabFechaResumen, A108FECAEFA, A109FECAEFVD ;
-      private bool A384FERespuestaConfirmada, n315FEQRImageName, n422FEPDFType, n316FEQRImageType, n421FEPDFName, n157SobreId,
-         n236SobreEEId, n4FEIDDocTipoCFE, n5FEIDDocSerie, n6FEIDDocNro, n7FEIDDocFchEmis, n8FEIDDocTipoTraslado,
-         n9FEIDDocPeriodoDesde, n10FEIDDocPeriodoHasta, n11FEIDDocMntBruto, n12FEIDDocFmaPago, n13FEIDDocFchVenc,
-         n311FEIDDocClauVenta, n312FEIDDocModVenta, n313FEIDDocViaTransp, n435FEIDDocInfoAdicionalDoc,
-         n14FEEMIRUCEmisor, n15FEEMIRznSoc, n16FEEMINomComercial, n17FEEMIGiroEmis, n19FEEMICorreoEmisor,
-         n20FEEMIEmiSucursal, n21FEEMICdgDGISucur, n22FEEMIDomFiscal, n23FEEMICiudad, n24FEEMIDepartamento,
-         n436FEEMIInfoAdicionalEmisor, n25FERECTipoDocRecep, n26FERECCodPaisRecep, n27FERECDocRecep,
-         n28FERECRznSocRecep, n29FERECDirRecep, n30FERECCiudadRecep, n31FERECDeptoRecep, n296FERECPaisRecep,
-         n32FERECCP, n33FERECInfoAdicional, n297FERECLugarDestEnt, n298FERECCompraId, n34FETOTTpoMoneda,
-         n35FETOTTpoCambio, n36FETOTMntNoGrv, n37FETOTMntExpoyAsim, n38FETOTMntImpuestoPerc, n39FETOTMntIVaenSusp,
-         n40FETOTMntNetoIvaTasaMin, n41FETOTMntNetoIVATasaBasica, n42FETOTMntNetoIVAOtra, n43FETOTIVATasaMin,
-         n44FETOTIVATasaBasica, n45FETOTMntIVATasaMin, n46FETOTMntIVATasaBasica, n47FETOTMntIVAOtra, n48FETOTMntTotal,
-         n49FETOTMntTotRetenido, n433FETOTMntTotCredFisc, n50FETOTCantLinDet, n54FETOTMontoNF, n55FETOTMntPagar,
-         n102FECabTmstFirma, n103FECabEstadoFactura, n224FECabAptaResumen, n104FECabFechaResumen, n225FECabSuperaTope,
-         n105FECAEDnro, n106FECAEHnro, n107FECAENA, n108FECAEFA, n109FECAEFVD, n403FECFRucEmisor, n404FECFTipoDocMdte,
-         n405FECFPais, n406FECFDocMdte, n407FECFNombreMdte, n154FEError, n156FEXMLFirmadoSinSobre,
-         n209FEXMLFirmadoSinSobreAdenda, n340FENroOrdId, n341FENroOrdIdEE, n179FEAdenda, n180FECorreoReceptor,
-         n231FEHash, n259FEQRLink, n232FEEstadoEntreEmpresas, n310FEFacturaEsExterna, n426FECorreoReceptorPDF,
-         n427FECorreoReceptorPDFEnviado, n428FECorreoReceptorMailMensajeID, n321FEFacturaIdUnico,
-         n324FEFacturaSincronizada, n493FEFacturaSincornizadaInstalaci, n344FEFinInterfase, n378FEIDUnico,
-         n384FERespuestaConfirmada, n494FECompSolucionado, n495FEIDDocOriginalTipoCFE, n496FEIDDocOriginalSerie,
-         n497FEIDDocOriginalNro, n314FEQRImage, n420FEPDF ;
-      private string A315FEQRImageName, A422FEPDFType, A316FEQRImageType, A421FEPDFName, A5FEIDDocSerie, A311FEIDDocClauVenta,
-         A435FEIDDocInfoAdicionalDoc, A15FEEMIRznSoc, A16FEEMINomComercial, A17FEEMIGiroEmis, A19FEEMICorreoEmisor,
-         A20FEEMIEmiSucursal, A22FEEMIDomFiscal, A23FEEMICiudad, A24FEEMIDepartamento, A436FEEMIInfoAdicionalEmisor,
-         A26FERECCodPaisRecep, A27FERECDocRecep, A28FERECRznSocRecep, A29FERECDirRecep, A30FERECCiudadRecep,
-         A31FERECDeptoRecep, A296FERECPaisRecep, A32FERECCP, A33FERECInfoAdicional, A297FERECLugarDestEnt,
-         A298FERECCompraId, A34FETOTTpoMoneda, A103FECabEstadoFactura, A405FECFPais, A406FECFDocMdte,
-         A407FECFNombreMdte, A154FEError, A156FEXMLFirmadoSinSobre, A209FEXMLFirmadoSinSobreAdenda, A179FEAdenda,
-         A180FECorreoReceptor, A231FEHash, A259FEQRLink, A232FEEstadoEntreEmpresas, A426FECorreoReceptorPDF,
-         A428FECorreoReceptorMailMensajeID, A321FEFacturaIdUnico, A378FEIDUnico, A496FEIDDocOriginalSerie,
-         A314FEQRImage_Filetype, A420FEPDF_Filetype, A314FEQRImage_Filename, A420FEPDF_Filename ;
-      private byte[] A314FEQRImage, A420FEPDF ;
-      private short[] BC000129_A4FEIDDocTipoCFE, BC000129_A8FEIDDocTipoTraslado, BC000129_A11FEIDDocMntBruto,
-         BC000129_A12FEIDDocFmaPago, BC000129_A312FEIDDocModVenta, BC000129_A313FEIDDocViaTransp,
-         BC000129_A21FEEMICdgDGISucur, BC000129_A25FERECTipoDocRecep, BC000129_A50FETOTCantLinDet,
-         BC000129_A224FECabAptaResumen, BC000129_A225FECabSuperaTope, BC000129_A404FECFTipoDocMdte,
-         BC000129_A310FEFacturaEsExterna, BC000129_A427FECorreoReceptorPDFEnviado, BC000129_A324FEFacturaSincronizada,
-         BC000129_A493FEFacturaSincornizadaInstalaci, BC000129_A344FEFinInterfase, BC000129_A494FECompSolucionado,
-         BC000129_A495FEIDDocOriginalTipoCFE ;
-      private int[] BC000129_A6FEIDDocNro, BC000129_A340FENroOrdId, BC000129_A341FENroOrdIdEE, BC000129_A497FEIDDocOriginalNro ;
-      private long[] BC000129_A1EmpresaId, BC000129_A157SobreId, BC000129_A236SobreEEId, BC000129_A3FECabId,
-         BC000129_A14FEEMIRUCEmisor, BC000129_A105FECAEDnro, BC000129_A106FECAEHnro, BC000129_A107FECAENA,
-         BC000129_A403FECFRucEmisor ;
-      private decimal[] BC000129_A35FETOTTpoCambio, BC000129_A36FETOTMntNoGrv, BC000129_A37FETOTMntExpoyAsim,
-         BC000129_A38FETOTMntImpuestoPerc, BC000129_A39FETOTMntIVaenSusp, BC000129_A40FETOTMntNetoIvaTasaMin,
-         BC000129_A41FETOTMntNetoIVATasaBasica, BC000129_A42FETOTMntNetoIVAOtra, BC000129_A43FETOTIVATasaMin,
-         BC000129_A44FETOTIVATasaBasica, BC000129_A45FETOTMntIVATasaMin, BC000129_A46FETOTMntIVATasaBasica,
-         BC000129_A47FETOTMntIVAOtra, BC000129_A48FETOTMntTotal, BC000129_A49FETOTMntTotRetenido,
-         BC000129_A433FETOTMntTotCredFisc, BC000129_A54FETOTMontoNF, BC000129_A55FETOTMntPagar ;
-      private DateTime[] BC000129_A2FEFechaAlta, BC000129_A7FEIDDocFchEmis, BC000129_A9FEIDDocPeriodoDesde,
-         BC000129_A10FEIDDocPeriodoHasta, BC000129_A13FEIDDocFchVenc, BC000129_A102FECabTmstFirma,
-         BC000129_A104FECabFechaResumen, BC000129_A108FECAEFA, BC000129_A109FECAEFVD ;
-      private bool[] BC000129_A384FERespuestaConfirmada, BC000129_n315FEQRImageName, BC000129_n422FEPDFType,
-         BC000129_n316FEQRImageType, BC000129_n421FEPDFName, BC000129_n157SobreId, BC000129_n236SobreEEId,
-         BC000129_n4FEIDDocTipoCFE, BC000129_n5FEIDDocSerie, BC000129_n6FEIDDocNro, BC000129_n7FEIDDocFchEmis,
-         BC000129_n8FEIDDocTipoTraslado, BC000129_n9FEIDDocPeriodoDesde, BC000129_n10FEIDDocPeriodoHasta,
-         BC000129_n11FEIDDocMntBruto, BC000129_n12FEIDDocFmaPago, BC000129_n13FEIDDocFchVenc,
-         BC000129_n311FEIDDocClauVenta, BC000129_n312FEIDDocModVenta, BC000129_n313FEIDDocViaTransp,
-         BC000129_n435FEIDDocInfoAdicionalDoc, BC000129_n14FEEMIRUCEmisor, BC000129_n15FEEMIRznSoc,
-         BC000129_n16FEEMINomComercial, BC000129_n17FEEMIGiroEmis, BC000129_n19FEEMICorreoEmisor,
-         BC000129_n20FEEMIEmiSucursal, BC000129_n21FEEMICdgDGISucur, BC000129_n22FEEMIDomFiscal,
-         BC000129_n23FEEMICiudad, BC000129_n24FEEMIDepartamento, BC000129_n436FEEMIInfoAdicionalEmisor,
-         BC000129_n25FERECTipoDocRecep, BC000129_n26FERECCodPaisRecep, BC000129_n27FERECDocRecep,
-         BC000129_n28FERECRznSocRecep, BC000129_n29FERECDirRecep, BC000129_n30FERECCiudadRecep,
-         BC000129_n31FERECDeptoRecep, BC000129_n296FERECPaisRecep, BC000129_n32FERECCP,
-         BC000129_n33FERECInfoAdicional, BC000129_n297FERECLugarDestEnt, BC000129_n298FERECCompraId,
-         BC000129_n34FETOTTpoMoneda, BC000129_n35FETOTTpoCambio, BC000129_n36FETOTMntNoGrv,
-         BC000129_n37FETOTMntExpoyAsim, BC000129_n38FETOTMntImpuestoPerc, BC000129_n39FETOTMntIVaenSusp,
-         BC000129_n40FETOTMntNetoIvaTasaMin, BC000129_n41FETOTMntNetoIVATasaBasica, BC000129_n42FETOTMntNetoIVAOtra,
-         BC000129_n43FETOTIVATasaMin, BC000129_n44FETOTIVATasaBasica, BC000129_n45FETOTMntIVATasaMin,
-         BC000129_n46FETOTMntIVATasaBasica, BC000129_n47FETOTMntIVAOtra, BC000129_n48FETOTMntTotal,
-         BC000129_n49FETOTMntTotRetenido, BC000129_n433FETOTMntTotCredFisc, BC000129_n50FETOTCantLinDet,
-         BC000129_n54FETOTMontoNF, BC000129_n55FETOTMntPagar, BC000129_n102FECabTmstFirma,
-         BC000129_n103FECabEstadoFactura, BC000129_n224FECabAptaResumen, BC000129_n104FECabFechaResumen,
-         BC000129_n225FECabSuperaTope, BC000129_n105FECAEDnro, BC000129_n106FECAEHnro, BC000129_n107FECAENA,
-         BC000129_n108FECAEFA, BC000129_n109FECAEFVD, BC000129_n403FECFRucEmisor, BC000129_n404FECFTipoDocMdte,
-         BC000129_n405FECFPais, BC000129_n406FECFDocMdte, BC000129_n407FECFNombreMdte, BC000129_n154FEError,
-         BC000129_n156FEXMLFirmadoSinSobre, BC000129_n209FEXMLFirmadoSinSobreAdenda, BC000129_n340FENroOrdId,
-         BC000129_n341FENroOrdIdEE, BC000129_n179FEAdenda, BC000129_n180FECorreoReceptor, BC000129_n231FEHash,
-         BC000129_n259FEQRLink, BC000129_n232FEEstadoEntreEmpresas, BC000129_n310FEFacturaEsExterna,
-         BC000129_n426FECorreoReceptorPDF, BC000129_n427FECorreoReceptorPDFEnviado,
-         BC000129_n428FECorreoReceptorMailMensajeID, BC000129_n321FEFacturaIdUnico,
-         BC000129_n324FEFacturaSincronizada, BC000129_n493FEFacturaSincornizadaInstalaci, BC000129_n344FEFinInterfase,
-         BC000129_n378FEIDUnico, BC000129_n384FERespuestaConfirmada, BC000129_n494FECompSolucionado,
-         BC000129_n495FEIDDocOriginalTipoCFE, BC000129_n496FEIDDocOriginalSerie, BC000129_n497FEIDDocOriginalNro,
-         BC000129_n314FEQRImage, BC000129_n420FEPDF ;
-      private string[] BC000129_A315FEQRImageName, BC000129_A422FEPDFType, BC000129_A316FEQRImageType, BC000129_A421FEPDFName,
-         BC000129_A5FEIDDocSerie, BC000129_A311FEIDDocClauVenta, BC000129_A435FEIDDocInfoAdicionalDoc,
-         BC000129_A15FEEMIRznSoc, BC000129_A16FEEMINomComercial, BC000129_A17FEEMIGiroEmis,
-         BC000129_A19FEEMICorreoEmisor, BC000129_A20FEEMIEmiSucursal, BC000129_A22FEEMIDomFiscal,
-         BC000129_A23FEEMICiudad, BC000129_A24FEEMIDepartamento, BC000129_A436FEEMIInfoAdicionalEmisor,
-         BC000129_A26FERECCodPaisRecep, BC000129_A27FERECDocRecep, BC000129_A28FERECRznSocRecep,
-         BC000129_A29FERECDirRecep, BC000129_A30FERECCiudadRecep, BC000129_A31FERECDeptoRecep,
-         BC000129_A296FERECPaisRecep, BC000129_A32FERECCP, BC000129_A33FERECInfoAdicional,
-         BC000129_A297FERECLugarDestEnt, BC000129_A298FERECCompraId, BC000129_A34FETOTTpoMoneda,
-         BC000129_A103FECabEstadoFactura, BC000129_A405FECFPais, BC000129_A406FECFDocMdte,
-         BC000129_A407FECFNombreMdte, BC000129_A154FEError, BC000129_A156FEXMLFirmadoSinSobre,
-         BC000129_A209FEXMLFirmadoSinSobreAdenda, BC000129_A179FEAdenda, BC000129_A180FECorreoReceptor,
-         BC000129_A231FEHash, BC000129_A259FEQRLink, BC000129_A232FEEstadoEntreEmpresas,
-         BC000129_A426FECorreoReceptorPDF, BC000129_A428FECorreoReceptorMailMensajeID, BC000129_A321FEFacturaIdUnico,
-         BC000129_A378FEIDUnico, BC000129_A496FEIDDocOriginalSerie ;
-      private byte[][] BC000129_A314FEQRImage, BC000129_A420FEPDF ;
+      private short A4FEIDDocTipoCFE ;
+      private short A8FEIDDocTipoTraslado ;
+      private short A11FEIDDocMntBruto ;
+      private short A12FEIDDocFmaPago ;
+      private short A312FEIDDocModVenta ;
+      private short A313FEIDDocViaTransp ;
+      private short A21FEEMICdgDGISucur ;
+      private short A25FERECTipoDocRecep ;
+      private short A50FETOTCantLinDet ;
+      private short A224FECabAptaResumen ;
+      private short A225FECabSuperaTope ;
+      private short A404FECFTipoDocMdte ;
+      private short A310FEFacturaEsExterna ;
+      private short A427FECorreoReceptorPDFEnviado ;
+      private short A324FEFacturaSincronizada ;
+      private short A493FEFacturaSincornizadaInstalaci ;
+      private short A344FEFinInterfase ;
+      private short A494FECompSolucionado ;
+      private short A495FEIDDocOriginalTipoCFE ;
+      private int A6FEIDDocNro ;
+      private int A340FENroOrdId ;
+      private int A341FENroOrdIdEE ;
+      private int A497FEIDDocOriginalNro ;
+      private long A1EmpresaId ;
+      private long A157SobreId ;
+      private long A236SobreEEId ;
+      private long A3FECabId ;
+      private long A14FEEMIRUCEmisor ;
+      private long A105FECAEDnro ;
+      private long A106FECAEHnro ;
+      private long A107FECAENA ;
+      private long A403FECFRucEmisor ;
+      private decimal A35FETOTTpoCambio ;
+      private decimal A36FETOTMntNoGrv ;
+      private decimal A37FETOTMntExpoyAsim ;
+      private decimal A38FETOTMntImpuestoPerc ;
+      private decimal A39FETOTMntIVaenSusp ;
+      private decimal A40FETOTMntNetoIvaTasaMin ;
+      private decimal A41FETOTMntNetoIVATasaBasica ;
+      private decimal A42FETOTMntNetoIVAOtra ;
+      private decimal A43FETOTIVATasaMin ;
+      private decimal A44FETOTIVATasaBasica ;
+      private decimal A45FETOTMntIVATasaMin ;
+      private decimal A46FETOTMntIVATasaBasica ;
+      private decimal A47FETOTMntIVAOtra ;
+      private decimal A48FETOTMntTotal ;
+      private decimal A49FETOTMntTotRetenido ;
+      private decimal A433FETOTMntTotCredFisc ;
+      private decimal A54FETOTMontoNF ;
+      private decimal A55FETOTMntPagar ;
+      private DateTime A2FEFechaAlta ;
+      private DateTime A7FEIDDocFchEmis ;
+      private DateTime A9FEIDDocPeriodoDesde ;
+      private DateTime A10FEIDDocPeriodoHasta ;
+      private DateTime A13FEIDDocFchVenc ;
+      private DateTime A102FECabTmstFirma ;
+      private DateTime A104FECabFechaResumen ;
+      private DateTime A108FECAEFA ;
+      private DateTime A109FECAEFVD ;
+      private bool A384FERespuestaConfirmada ;
+      private bool n315FEQRImageName ;
+      private bool n422FEPDFType ;
+      private bool n316FEQRImageType ;
+      private bool n421FEPDFName ;
+      private bool n157SobreId ;
+      private bool n236SobreEEId ;
+      private bool n4FEIDDocTipoCFE ;
+      private bool n5FEIDDocSerie ;
+      private bool n6FEIDDocNro ;
+      private bool n7FEIDDocFchEmis ;
+      private bool n8FEIDDocTipoTraslado ;
+      private bool n9FEIDDocPeriodoDesde ;
+      private bool n10FEIDDocPeriodoHasta ;
+      private bool n11FEIDDocMntBruto ;
+      private bool n12FEIDDocFmaPago ;
+      private bool n13FEIDDocFchVenc ;
+      private bool n311FEIDDocClauVenta ;
+      private bool n312FEIDDocModVenta ;
+      private bool n313FEIDDocViaTransp ;
+      private bool n435FEIDDocInfoAdicionalDoc ;
+      private bool n14FEEMIRUCEmisor ;
+      private bool n15FEEMIRznSoc ;
+      private bool n16FEEMINomComercial ;
+      private bool n17FEEMIGiroEmis ;
+      private bool n19FEEMICorreoEmisor ;
+      private bool n20FEEMIEmiSucursal ;
+      private bool n21FEEMICdgDGISucur ;
+      private bool n22FEEMIDomFiscal ;
+      private bool n23FEEMICiudad ;
+      private bool n24FEEMIDepartamento ;
+      private bool n436FEEMIInfoAdicionalEmisor ;
+      private bool n25FERECTipoDocRecep ;
+      private bool n26FERECCodPaisRecep ;
+      private bool n27FERECDocRecep ;
+      private bool n28FERECRznSocRecep ;
+      private bool n29FERECDirRecep ;
+      private bool n30FERECCiudadRecep ;
+      private bool n31FERECDeptoRecep ;
+      private bool n296FERECPaisRecep ;
+      private bool n32FERECCP ;
+      private bool n33FERECInfoAdicional ;
+      private bool n297FERECLugarDestEnt ;
+      private bool n298FERECCompraId ;
+      private bool n34FETOTTpoMoneda ;
+      private bool n35FETOTTpoCambio ;
+      private bool n36FETOTMntNoGrv ;
+      private bool n37FETOTMntExpoyAsim ;
+      private bool n38FETOTMntImpuestoPerc ;
+      private bool n39FETOTMntIVaenSusp ;
+      private bool n40FETOTMntNetoIvaTasaMin ;
+      private bool n41FETOTMntNetoIVATasaBasica ;
+      private bool n42FETOTMntNetoIVAOtra ;
+      private bool n43FETOTIVATasaMin ;
+      private bool n44FETOTIVATasaBasica ;
+      private bool n45FETOTMntIVATasaMin ;
+      private bool n46FETOTMntIVATasaBasica ;
+      private bool n47FETOTMntIVAOtra ;
+      private bool n48FETOTMntTotal ;
+      private bool n49FETOTMntTotRetenido ;
+      private bool n433FETOTMntTotCredFisc ;
+      private bool n50FETOTCantLinDet ;
+      private bool n54FETOTMontoNF ;
+      private bool n55FETOTMntPagar ;
+      private bool n102FECabTmstFirma ;
+      private bool n103FECabEstadoFactura ;
+      private bool n224FECabAptaResumen ;
+      private bool n104FECabFechaResumen ;
+      private bool n225FECabSuperaTope ;
+      private bool n105FECAEDnro ;
+      private bool n106FECAEHnro ;
+      private bool n107FECAENA ;
+      private bool n108FECAEFA ;
+      private bool n109FECAEFVD ;
+      private bool n403FECFRucEmisor ;
+      private bool n404FECFTipoDocMdte ;
+      private bool n405FECFPais ;
+      private bool n406FECFDocMdte ;
+      private bool n407FECFNombreMdte ;
+      private bool n154FEError ;
+      private bool n156FEXMLFirmadoSinSobre ;
+      private bool n209FEXMLFirmadoSinSobreAdenda ;
+      private bool n340FENroOrdId ;
+      private bool n341FENroOrdIdEE ;
+      private bool n179FEAdenda ;
+      private bool n180FECorreoReceptor ;
+      private bool n231FEHash ;
+      private bool n259FEQRLink ;
+      private bool n232FEEstadoEntreEmpresas ;
+      private bool n310FEFacturaEsExterna ;
+      private bool n426FECorreoReceptorPDF ;
+      private bool n427FECorreoReceptorPDFEnviado ;
+      private bool n428FECorreoReceptorMailMensajeID ;
+      private bool n321FEFacturaIdUnico ;
+      private bool n324FEFacturaSincronizada ;
+      private bool n493FEFacturaSincornizadaInstalaci ;
+      private bool n344FEFinInterfase ;
+      private bool n378FEIDUnico ;
+      private bool n384FERespuestaConfirmada ;
+      private bool n494FECompSolucionado ;
+      private bool n495FEIDDocOriginalTipoCFE ;
+      private bool n496FEIDDocOriginalSerie ;
+      private bool n497FEIDDocOriginalNro ;
+      private bool n314FEQRImage ;
+      private bool n420FEPDF ;
+      private string A315FEQRImageName ;
+      private string A422FEPDFType ;
+      private string A316FEQRImageType ;
+      private string A421FEPDFName ;
+      private string A5FEIDDocSerie ;
+      private string A311FEIDDocClauVenta ;
+      private string A435FEIDDocInfoAdicionalDoc ;
+      private string A15FEEMIRznSoc ;
+      private string A16FEEMINomComercial ;
+      private string A17FEEMIGiroEmis ;
+      private string A19FEEMICorreoEmisor ;
+      private string A20FEEMIEmiSucursal ;
+      private string A22FEEMIDomFiscal ;
+      private string A23FEEMICiudad ;
+      private string A24FEEMIDepartamento ;
+      private string A436FEEMIInfoAdicionalEmisor ;
+      private string A26FERECCodPaisRecep ;
+      private string A27FERECDocRecep ;
+      private string A28FERECRznSocRecep ;
+      private string A29FERECDirRecep ;
+      private string A30FERECCiudadRecep ;
+      private string A31FERECDeptoRecep ;
+      private string A296FERECPaisRecep ;
+      private string A32FERECCP ;
+      private string A33FERECInfoAdicional ;
+      private string A297FERECLugarDestEnt ;
+      private string A298FERECCompraId ;
+      private string A34FETOTTpoMoneda ;
+      private string A103FECabEstadoFactura ;
+      private string A405FECFPais ;
+      private string A406FECFDocMdte ;
+      private string A407FECFNombreMdte ;
+      private string A154FEError ;
+      private string A156FEXMLFirmadoSinSobre ;
+      private string A209FEXMLFirmadoSinSobreAdenda ;
+      private string A179FEAdenda ;
+      private string A180FECorreoReceptor ;
+      private string A231FEHash ;
+      private string A259FEQRLink ;
+      private string A232FEEstadoEntreEmpresas ;
+      private string A426FECorreoReceptorPDF ;
+      private string A428FECorreoReceptorMailMensajeID ;
+      private string A321FEFacturaIdUnico ;
+      private string A378FEIDUnico ;
+      private string A496FEIDDocOriginalSerie ;
+      private string A314FEQRImage_Filetype ;
+      private string A420FEPDF_Filetype ;
+      private string A314FEQRImage_Filename ;
+      private string A420FEPDF_Filename ;
+      private byte[] A314FEQRImage ;
+      private byte[] A420FEPDF ;
+      private short[] BC000129_A4FEIDDocTipoCFE ;
+      private short[] BC000129_A8FEIDDocTipoTraslado ;
+      private short[] BC000129_A11FEIDDocMntBruto ;
+      private short[] BC000129_A12FEIDDocFmaPago ;
+      private short[] BC000129_A312FEIDDocModVenta ;
+      private short[] BC000129_A313FEIDDocViaTransp ;
+      private short[] BC000129_A21FEEMICdgDGISucur ;
+      private short[] BC000129_A25FERECTipoDocRecep ;
+      private short[] BC000129_A50FETOTCantLinDet ;
+      private short[] BC000129_A224FECabAptaResumen ;
+      private short[] BC000129_A225FECabSuperaTope ;
+      private short[] BC000129_A404FECFTipoDocMdte ;
+      private short[] BC000129_A310FEFacturaEsExterna ;
+      private short[] BC000129_A427FECorreoReceptorPDFEnviado ;
+      private short[] BC000129_A324FEFacturaSincronizada ;
+      private short[] BC000129_A493FEFacturaSincornizadaInstalaci ;
+      private short[] BC000129_A344FEFinInterfase ;
+      private short[] BC000129_A494FECompSolucionado ;
+      private short[] BC000129_A495FEIDDocOriginalTipoCFE ;
+      private int[] BC000129_A6FEIDDocNro ;
+      private int[] BC000129_A340FENroOrdId ;
+      private int[] BC000129_A341FENroOrdIdEE ;
+      private int[] BC000129_A497FEIDDocOriginalNro ;
+      private long[] BC000129_A1EmpresaId ;
+      private long[] BC000129_A157SobreId ;
+      private long[] BC000129_A236SobreEEId ;
+      private long[] BC000129_A3FECabId ;
+      private long[] BC000129_A14FEEMIRUCEmisor ;
+      private long[] BC000129_A105FECAEDnro ;
+      private long[] BC000129_A106FECAEHnro ;
+      private long[] BC000129_A107FECAENA ;
+      private long[] BC000129_A403FECFRucEmisor ;
+      private decimal[] BC000129_A35FETOTTpoCambio ;
+      private decimal[] BC000129_A36FETOTMntNoGrv ;
+      private decimal[] BC000129_A37FETOTMntExpoyAsim ;
+      private decimal[] BC000129_A38FETOTMntImpuestoPerc ;
+      private decimal[] BC000129_A39FETOTMntIVaenSusp ;
+      private decimal[] BC000129_A40FETOTMntNetoIvaTasaMin ;
+      private decimal[] BC000129_A41FETOTMntNetoIVATasaBasica ;
+      private decimal[] BC000129_A42FETOTMntNetoIVAOtra ;
+      private decimal[] BC000129_A43FETOTIVATasaMin ;
+      private decimal[] BC000129_A44FETOTIVATasaBasica ;
+      private decimal[] BC000129_A45FETOTMntIVATasaMin ;
+      private decimal[] BC000129_A46FETOTMntIVATasaBasica ;
+      private decimal[] BC000129_A47FETOTMntIVAOtra ;
+      private decimal[] BC000129_A48FETOTMntTotal ;
+      private decimal[] BC000129_A49FETOTMntTotRetenido ;
+      private decimal[] BC000129_A433FETOTMntTotCredFisc ;
+      private decimal[] BC000129_A54FETOTMontoNF ;
+      private decimal[] BC000129_A55FETOTMntPagar ;
+      private DateTime[] BC000129_A2FEFechaAlta ;
+      private DateTime[] BC000129_A7FEIDDocFchEmis ;
+      private DateTime[] BC000129_A9FEIDDocPeriodoDesde ;
+      private DateTime[] BC000129_A10FEIDDocPeriodoHasta ;
+      private DateTime[] BC000129_A13FEIDDocFchVenc ;
+      private DateTime[] BC000129_A102FECabTmstFirma ;
+      private DateTime[] BC000129_A104FECabFechaResumen ;
+      private DateTime[] BC000129_A108FECAEFA ;
+      private DateTime[] BC000129_A109FECAEFVD ;
+      private bool[] BC000129_A384FERespuestaConfirmada ;
+      private bool[] BC000129_n315FEQRImageName ;
+      private bool[] BC000129_n422FEPDFType ;
+      private bool[] BC000129_n316FEQRImageType ;
+      private bool[] BC000129_n421FEPDFName ;
+      private bool[] BC000129_n157SobreId ;
+      private bool[] BC000129_n236SobreEEId ;
+      private bool[] BC000129_n4FEIDDocTipoCFE ;
+      private bool[] BC000129_n5FEIDDocSerie ;
+      private bool[] BC000129_n6FEIDDocNro ;
+      private bool[] BC000129_n7FEIDDocFchEmis ;
+      private bool[] BC000129_n8FEIDDocTipoTraslado ;
+      private bool[] BC000129_n9FEIDDocPeriodoDesde ;
+      private bool[] BC000129_n10FEIDDocPeriodoHasta ;
+      private bool[] BC000129_n11FEIDDocMntBruto ;
+      private bool[] BC000129_n12FEIDDocFmaPago ;
+      private bool[] BC000129_n13FEIDDocFchVenc ;
+      private bool[] BC000129_n311FEIDDocClauVenta ;
+      private bool[] BC000129_n312FEIDDocModVenta ;
+      private bool[] BC000129_n313FEIDDocViaTransp ;
+      private bool[] BC000129_n435FEIDDocInfoAdicionalDoc ;
+      private bool[] BC000129_n14FEEMIRUCEmisor ;
+      private bool[] BC000129_n15FEEMIRznSoc ;
+      private bool[] BC000129_n16FEEMINomComercial ;
+      private bool[] BC000129_n17FEEMIGiroEmis ;
+      private bool[] BC000129_n19FEEMICorreoEmisor ;
+      private bool[] BC000129_n20FEEMIEmiSucursal ;
+      private bool[] BC000129_n21FEEMICdgDGISucur ;
+      private bool[] BC000129_n22FEEMIDomFiscal ;
+      private bool[] BC000129_n23FEEMICiudad ;
+      private bool[] BC000129_n24FEEMIDepartamento ;
+      private bool[] BC000129_n436FEEMIInfoAdicionalEmisor ;
+      private bool[] BC000129_n25FERECTipoDocRecep ;
+      private bool[] BC000129_n26FERECCodPaisRecep ;
+      private bool[] BC000129_n27FERECDocRecep ;
+      private bool[] BC000129_n28FERECRznSocRecep ;
+      private bool[] BC000129_n29FERECDirRecep ;
+      private bool[] BC000129_n30FERECCiudadRecep ;
+      private bool[] BC000129_n31FERECDeptoRecep ;
+      private bool[] BC000129_n296FERECPaisRecep ;
+      private bool[] BC000129_n32FERECCP ;
+      private bool[] BC000129_n33FERECInfoAdicional ;
+      private bool[] BC000129_n297FERECLugarDestEnt ;
+      private bool[] BC000129_n298FERECCompraId ;
+      private bool[] BC000129_n34FETOTTpoMoneda ;
+      private bool[] BC000129_n35FETOTTpoCambio ;
+      private bool[] BC000129_n36FETOTMntNoGrv ;
+      private bool[] BC000129_n37FETOTMntExpoyAsim ;
+      private bool[] BC000129_n38FETOTMntImpuestoPerc ;
+      private bool[] BC000129_n39FETOTMntIVaenSusp ;
+      private bool[] BC000129_n40FETOTMntNetoIvaTasaMin ;
+      private bool[] BC000129_n41FETOTMntNetoIVATasaBasica ;
+      private bool[] BC000129_n42FETOTMntNetoIVAOtra ;
+      private bool[] BC000129_n43FETOTIVATasaMin ;
+      private bool[] BC000129_n44FETOTIVATasaBasica ;
+      private bool[] BC000129_n45FETOTMntIVATasaMin ;
+      private bool[] BC000129_n46FETOTMntIVATasaBasica ;
+      private bool[] BC000129_n47FETOTMntIVAOtra ;
+      private bool[] BC000129_n48FETOTMntTotal ;
+      private bool[] BC000129_n49FETOTMntTotRetenido ;
+      private bool[] BC000129_n433FETOTMntTotCredFisc ;
+      private bool[] BC000129_n50FETOTCantLinDet ;
+      private bool[] BC000129_n54FETOTMontoNF ;
+      private bool[] BC000129_n55FETOTMntPagar ;
+      private bool[] BC000129_n102FECabTmstFirma ;
+      private bool[] BC000129_n103FECabEstadoFactura ;
+      private bool[] BC000129_n224FECabAptaResumen ;
+      private bool[] BC000129_n104FECabFechaResumen ;
+      private bool[] BC000129_n225FECabSuperaTope ;
+      private bool[] BC000129_n105FECAEDnro ;
+      private bool[] BC000129_n106FECAEHnro ;
+      private bool[] BC000129_n107FECAENA ;
+      private bool[] BC000129_n108FECAEFA ;
+      private bool[] BC000129_n109FECAEFVD ;
+      private bool[] BC000129_n403FECFRucEmisor ;
+      private bool[] BC000129_n404FECFTipoDocMdte ;
+      private bool[] BC000129_n405FECFPais ;
+      private bool[] BC000129_n406FECFDocMdte ;
+      private bool[] BC000129_n407FECFNombreMdte ;
+      private bool[] BC000129_n154FEError ;
+      private bool[] BC000129_n156FEXMLFirmadoSinSobre ;
+      private bool[] BC000129_n209FEXMLFirmadoSinSobreAdenda ;
+      private bool[] BC000129_n340FENroOrdId ;
+      private bool[] BC000129_n341FENroOrdIdEE ;
+      private bool[] BC000129_n179FEAdenda ;
+      private bool[] BC000129_n180FECorreoReceptor ;
+      private bool[] BC000129_n231FEHash ;
+      private bool[] BC000129_n259FEQRLink ;
+      private bool[] BC000129_n232FEEstadoEntreEmpresas ;
+      private bool[] BC000129_n310FEFacturaEsExterna ;
+      private bool[] BC000129_n426FECorreoReceptorPDF ;
+      private bool[] BC000129_n427FECorreoReceptorPDFEnviado ;
+      private bool[] BC000129_n428FECorreoReceptorMailMensajeID ;
+      private bool[] BC000129_n321FEFacturaIdUnico ;
+      private bool[] BC000129_n324FEFacturaSincronizada ;
+      private bool[] BC000129_n493FEFacturaSincornizadaInstalaci ;
+      private bool[] BC000129_n344FEFinInterfase ;
+      private bool[] BC000129_n378FEIDUnico ;
+      private bool[] BC000129_n384FERespuestaConfirmada ;
+      private bool[] BC000129_n494FECompSolucionado ;
+      private bool[] BC000129_n495FEIDDocOriginalTipoCFE ;
+      private bool[] BC000129_n496FEIDDocOriginalSerie ;
+      private bool[] BC000129_n497FEIDDocOriginalNro ;
+      private bool[] BC000129_n314FEQRImage ;
+      private bool[] BC000129_n420FEPDF ;
+      private string[] BC000129_A315FEQRImageName ;
+      private string[] BC000129_A422FEPDFType ;
+      private string[] BC000129_A316FEQRImageType ;
+      private string[] BC000129_A421FEPDFName ;
+      private string[] BC000129_A5FEIDDocSerie ;
+      private string[] BC000129_A311FEIDDocClauVenta ;
+      private string[] BC000129_A435FEIDDocInfoAdicionalDoc ;
+      private string[] BC000129_A15FEEMIRznSoc ;
+      private string[] BC000129_A16FEEMINomComercial ;
+      private string[] BC000129_A17FEEMIGiroEmis ;
+      private string[] BC000129_A19FEEMICorreoEmisor ;
+      private string[] BC000129_A20FEEMIEmiSucursal ;
+      private string[] BC000129_A22FEEMIDomFiscal ;
+      private string[] BC000129_A23FEEMICiudad ;
+      private string[] BC000129_A24FEEMIDepartamento ;
+      private string[] BC000129_A436FEEMIInfoAdicionalEmisor ;
+      private string[] BC000129_A26FERECCodPaisRecep ;
+      private string[] BC000129_A27FERECDocRecep ;
+      private string[] BC000129_A28FERECRznSocRecep ;
+      private string[] BC000129_A29FERECDirRecep ;
+      private string[] BC000129_A30FERECCiudadRecep ;
+      private string[] BC000129_A31FERECDeptoRecep ;
+      private string[] BC000129_A296FERECPaisRecep ;
+      private string[] BC000129_A32FERECCP ;
+      private string[] BC000129_A33FERECInfoAdicional ;
+      private string[] BC000129_A297FERECLugarDestEnt ;
+      private string[] BC000129_A298FERECCompraId ;
+      private string[] BC000129_A34FETOTTpoMoneda ;
+      private string[] BC000129_A103FECabEstadoFactura ;
+      private string[] BC000129_A405FECFPais ;
+      private string[] BC000129_A406FECFDocMdte ;
+      private string[] BC000129_A407FECFNombreMdte ;
+      private string[] BC000129_A154FEError ;
+      private string[] BC000129_A156FEXMLFirmadoSinSobre ;
+      private string[] BC000129_A209FEXMLFirmadoSinSobreAdenda ;
+      private string[] BC000129_A179FEAdenda ;
+      private string[] BC000129_A180FECorreoReceptor ;
+      private string[] BC000129_A231FEHash ;
+      private string[] BC000129_A259FEQRLink ;
+      private string[] BC000129_A232FEEstadoEntreEmpresas ;
+      private string[] BC000129_A426FECorreoReceptorPDF ;
+      private string[] BC000129_A428FECorreoReceptorMailMensajeID ;
+      private string[] BC000129_A321FEFacturaIdUnico ;
+      private string[] BC000129_A378FEIDUnico ;
+      private string[] BC000129_A496FEIDDocOriginalSerie ;
+      private byte[][] BC000129_A314FEQRImage ;
+      private byte[][] BC000129_A420FEPDF ;
    }
 
    public class facturaelectronica_bc__default : DataStoreHelperBase
