@@ -112,11 +112,14 @@ namespace GeneXus.Programs
          AV20GenerarSobre = context.GetImagePath( "94964a22-b71d-4203-af9c-49f80f6d8a05", "", context.GetTheme( ));
          AV115Generarsobre_GXI = GXDbFile.PathToUrl( context.GetImagePath( "94964a22-b71d-4203-af9c-49f80f6d8a05", "", context.GetTheme( )));
          edtavGenerarsobre_Tooltiptext = "";
-         AV14FEIDDocTipoCFE = 0;
-         AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
          dynavSucursalcoddgisuc.addItem("0", "* Todas", 0);
-         AV42SucursalCodDgiSuc = 0;
-         AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
+         if ( StringUtil.StrCmp(StringUtil.Trim( AV66FechaTxt), "") == 0 )
+         {
+            AV14FEIDDocTipoCFE = 0;
+            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+            AV42SucursalCodDgiSuc = 0;
+            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
+         }
          Form.Caption = "Comprobante Fiscales";
          AssignProp("", false, "FORM", "Caption", Form.Caption, true);
          S112 ();
