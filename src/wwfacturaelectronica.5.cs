@@ -178,6 +178,7 @@ namespace GeneXus.Programs
          {
             AV24enviarCorreo = context.GetImagePath( "13d28f37-c579-4dd9-a404-ba51ab71d1e3", "", context.GetTheme( ));
             AV119Enviarcorreo_GXI = GXDbFile.PathToUrl( context.GetImagePath( "13d28f37-c579-4dd9-a404-ba51ab71d1e3", "", context.GetTheme( )));
+            edtavEnviarcorreo_Tooltiptext = "";
          }
          // The print link opens in a new browser window.
          edtavImprimir_Linktarget = "_BLANK";
