@@ -87,6 +87,10 @@ namespace GeneXus.Programs
             AssignAttri("", false, "AV26FEFechaAltaIni", context.localUtil.Format(AV26FEFechaAltaIni, "99/99/99"));
             AV27FEFechaAltaFin = Gx_date;
             AssignAttri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
+            AV14FEIDDocTipoCFE = 0;
+            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+            AV42SucursalCodDgiSuc = 0;
+            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
          }
          edtavImprimir_Tooltiptext = "Imprimir";
          subGrid_Rows = AV75filasX;
@@ -113,13 +117,6 @@ namespace GeneXus.Programs
          AV115Generarsobre_GXI = GXDbFile.PathToUrl( context.GetImagePath( "94964a22-b71d-4203-af9c-49f80f6d8a05", "", context.GetTheme( )));
          edtavGenerarsobre_Tooltiptext = "";
          dynavSucursalcoddgisuc.addItem("0", "* Todas", 0);
-         if ( StringUtil.StrCmp(StringUtil.Trim( AV66FechaTxt), "") == 0 )
-         {
-            AV14FEIDDocTipoCFE = 0;
-            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
-            AV42SucursalCodDgiSuc = 0;
-            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
-         }
          Form.Caption = "Comprobante Fiscales";
          AssignProp("", false, "FORM", "Caption", Form.Caption, true);
          S112 ();
