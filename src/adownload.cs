@@ -50,12 +50,12 @@ namespace GeneXus.Programs {
          {
             GxWebStd.set_html_headers( context, 0, "", "");
             GxWebStd.gx_page_start( context, "Sin XML");
-            context.WriteHtmlText( "<p>No hay XML guardado todavía para " + AV9Archivo + " " + StringUtil.LTrimStr( (decimal)(AV12Id), 15, 0) + ".</p></body></html>") ;
+            context.WriteHtmlText( "<p>No hay XML guardado todavía para " + AV9Archivo + " " + StringUtil.LTrimStr( AV12Id, 15, 0) + ".</p></body></html>") ;
          }
          else
          {
             context.GX_webresponse.AppendHeader( "Content-Type", "text/xml");
-            context.GX_webresponse.AppendHeader( "Content-Disposition", "attachment; filename=\"" + AV9Archivo + StringUtil.LTrimStr( (decimal)(AV12Id), 15, 0) + ".xml\"");
+            context.GX_webresponse.AppendHeader( "Content-Disposition", "attachment; filename=\"" + AV9Archivo + StringUtil.LTrimStr( AV12Id, 15, 0) + ".xml\"");
             context.GX_webresponse.AddString( AV14XML);
          }
          context.CloseConnections();

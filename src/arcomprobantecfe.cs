@@ -77,7 +77,7 @@ namespace GeneXus.Programs {
       void Linea( string text )
       {
          AV14Graphics.DrawString( text, AV15Font, XBrushes.Black, 50, AV16Y);
-         AV16Y = (double)(AV16Y+16);
+         AV16Y = AV16Y+16;
       }
 
       static string Importe( decimal value )

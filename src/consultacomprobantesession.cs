@@ -34,7 +34,7 @@ namespace GeneXus.Programs {
             GxWebStd.gx_label_row( context, "Comprobante", H00012_A4FEIDDocTipoCFE[0]+" "+H00012_A5FEIDDocSerie[0]+" "+H00012_A6FEIDDocNro[0]);
             GxWebStd.gx_label_row( context, "Estado", H00012_A103FECabEstadoFactura[0]);
             GxWebStd.gx_label_row( context, "Error", H00012_A154FEError[0]);
-            GxWebStd.gx_label_row( context, "Sobre", StringUtil.LTrimStr( (decimal)(H00012_A157SobreId[0]), 15, 0));
+            GxWebStd.gx_label_row( context, "Sobre", StringUtil.LTrimStr( H00012_A157SobreId[0], 15, 0));
             context.WriteHtmlText( "</table><pre id=\"SOBREXML\">"+HttpUtility.HtmlEncode( H00012_A200SobreXML[0])+"</pre>") ;
          }
          else

@@ -14,7 +14,7 @@ namespace GeneXus.Programs {
 			while ( nGXsfl_109_fel_idx < nRC_Grid )
 			{
 				nGXsfl_109_fel_idx = (short)(((subGrid_Islastpage==1)&&(nGXsfl_109_fel_idx+1>subGrid_Recordsperpage( )) ? 1 : nGXsfl_109_fel_idx+1));
-				sGXsfl_109_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_fel_idx), 4, 0), 4, "0");
+				sGXsfl_109_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_fel_idx, 4, 0), 4, "0");
 				edtavWarning_Internalname = "vWARNING_"+sGXsfl_109_fel_idx;
 				edtavConsultarenvio_Internalname = "vCONSULTARENVIO_"+sGXsfl_109_fel_idx;
 				edtFEError_Internalname = "FEERROR_"+sGXsfl_109_fel_idx;
@@ -133,7 +133,7 @@ namespace GeneXus.Programs {
 			if ( nGXsfl_109_fel_idx == 0 )
 			{
 				nGXsfl_109_idx = 1;
-				sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+				sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_idx, 4, 0), 4, "0");
 				edtavWarning_Internalname = "vWARNING_"+sGXsfl_109_idx;
 				edtavConsultarenvio_Internalname = "vCONSULTARENVIO_"+sGXsfl_109_idx;
 				edtFEError_Internalname = "FEERROR_"+sGXsfl_109_idx;

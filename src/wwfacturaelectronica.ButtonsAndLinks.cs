@@ -18,7 +18,7 @@ namespace GeneXus.Programs {
          while ( nGXsfl_109_fel_idx < nRC_Grid )
          {
             nGXsfl_109_fel_idx = (short)(((subGrid_Islastpage==1)&&(nGXsfl_109_fel_idx+1>subGrid_Recordsperpage( )) ? 1 : nGXsfl_109_fel_idx+1));
-            sGXsfl_109_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_fel_idx), 4, 0), 4, "0");
+            sGXsfl_109_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_fel_idx, 4, 0), 4, "0");
             edtavWarning_Internalname = "vWARNING_"+sGXsfl_109_fel_idx;
             edtavConsultarenvio_Internalname = "vCONSULTARENVIO_"+sGXsfl_109_fel_idx;
             edtFEError_Internalname = "FEERROR_"+sGXsfl_109_fel_idx;
@@ -140,7 +140,7 @@ namespace GeneXus.Programs {
          if ( nGXsfl_109_fel_idx == 0 )
          {
             nGXsfl_109_idx = 1;
-            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_idx, 4, 0), 4, "0");
             edtavWarning_Internalname = "vWARNING_"+sGXsfl_109_idx;
             edtavConsultarenvio_Internalname = "vCONSULTARENVIO_"+sGXsfl_109_idx;
             edtFEError_Internalname = "FEERROR_"+sGXsfl_109_idx;
@@ -266,15 +266,15 @@ namespace GeneXus.Programs {
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV58FEFacturaIDUnico", AV58FEFacturaIDUnico);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV26FEFechaAltaIni", context.localUtil.Format(AV26FEFechaAltaIni, "99/99/99"));
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV17FEIDDocSerie", AV17FEIDDocSerie);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV78FERECDOCRECEP", AV78FERECDOCRECEP);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV25FERecRznSocRecep", AV25FERecRznSocRecep);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( (decimal)(AV80FECabIdFiltro), 15, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( AV42SucursalCodDgiSuc, 4, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV74SoloConError", AV74SoloConError);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV32ComprobantesExternos", StringUtil.BoolToStr( AV32ComprobantesExternos));
          if ( StringUtil.StrCmp(AV89ExcelFilename, "") != 0 )
          {
@@ -296,15 +296,15 @@ namespace GeneXus.Programs {
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV58FEFacturaIDUnico", AV58FEFacturaIDUnico);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV26FEFechaAltaIni", context.localUtil.Format(AV26FEFechaAltaIni, "99/99/99"));
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV17FEIDDocSerie", AV17FEIDDocSerie);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV78FERECDOCRECEP", AV78FERECDOCRECEP);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV25FERecRznSocRecep", AV25FERecRznSocRecep);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( (decimal)(AV80FECabIdFiltro), 15, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( AV42SucursalCodDgiSuc, 4, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV74SoloConError", AV74SoloConError);
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV32ComprobantesExternos", StringUtil.BoolToStr( AV32ComprobantesExternos));
          if ( StringUtil.StrCmp(AV89ExcelFilename, "") != 0 )
          {

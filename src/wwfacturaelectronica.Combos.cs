@@ -23,13 +23,13 @@ namespace GeneXus.Programs {
          // value.
          if ( StringUtil.StrCmp(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID")), "") == 0 )
          {
-            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Crypto.Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(0)) ;
+            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Crypto.Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0) ;
          }
          // GXKey is decoded with the server key from the session cookie.
          GXKey = Crypto.Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )) ;
          cmbavFeiddoctipocfe.Name = "vFEIDDOCTIPOCFE" ;
          cmbavFeiddoctipocfe.WebTags = "" ;
-         cmbavFeiddoctipocfe.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(0), 3, 0)), "(Todos)", 0);
+         cmbavFeiddoctipocfe.addItem(StringUtil.Trim( StringUtil.Str( 0, 3, 0)), "(Todos)", 0);
          cmbavFeiddoctipocfe.addItem("101", "Ticket", 0);
          cmbavFeiddoctipocfe.addItem("102", "NC Ticket", 0);
          cmbavFeiddoctipocfe.addItem("103", "ND Ticket", 0);
@@ -64,8 +64,8 @@ namespace GeneXus.Programs {
          {
             // The current filter is formatted to the same text as the item values, so 111 becomes
             // "111", before the combo checks it. The result is then assigned back to the client.
-            AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( cmbavFeiddoctipocfe.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0))), "."));
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0)));
+            AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( cmbavFeiddoctipocfe.getValidValue(StringUtil.Trim( StringUtil.Str( AV14FEIDDocTipoCFE, 3, 0))), "."));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( AV14FEIDDocTipoCFE, 3, 0)));
          }
          cmbavComprobantesexternos.Name = "vCOMPROBANTESEXTERNOS" ;
          cmbavComprobantesexternos.WebTags = "" ;
@@ -78,13 +78,13 @@ namespace GeneXus.Programs {
          }
          cmbavFerespuestaconfirmada.Name = "vFERESPUESTACONFIRMADA" ;
          cmbavFerespuestaconfirmada.WebTags = "" ;
-         cmbavFerespuestaconfirmada.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(0), 1, 0)), "Todos", 0);
+         cmbavFerespuestaconfirmada.addItem(StringUtil.Trim( StringUtil.Str( 0, 1, 0)), "Todos", 0);
          cmbavFerespuestaconfirmada.addItem("1", "Si", 0);
          cmbavFerespuestaconfirmada.addItem("2", "No", 0);
          if ( cmbavFerespuestaconfirmada.ItemCount > 0 )
          {
-            AV56FERespuestaConfirmada = (short)(NumberUtil.Val( cmbavFerespuestaconfirmada.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0))), "."));
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+            AV56FERespuestaConfirmada = (short)(NumberUtil.Val( cmbavFerespuestaconfirmada.getValidValue(StringUtil.Trim( StringUtil.Str( AV56FERespuestaConfirmada, 1, 0))), "."));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
          }
          dynavSucursalcoddgisuc.Name = "vSUCURSALCODDGISUC" ;
          dynavSucursalcoddgisuc.WebTags = "" ;
@@ -178,7 +178,7 @@ namespace GeneXus.Programs {
          {
             // Clearing the n-flag marks the attribute as holding a value after the combo check.
             // The state attributes below are handled the same way.
-            A4FEIDDocTipoCFE = (short)(NumberUtil.Val( cmbFEIDDocTipoCFE.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0))), "."));
+            A4FEIDDocTipoCFE = (short)(NumberUtil.Val( cmbFEIDDocTipoCFE.getValidValue(StringUtil.Trim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0))), "."));
             n4FEIDDocTipoCFE = false;
          }
          GXCCtl = "FECABESTADOFACTURA_" + sGXsfl_109_idx;
@@ -253,7 +253,7 @@ namespace GeneXus.Programs {
       {
          // gxwrpcisep is set to "," after each entry, so later entries are comma-separated.
          context.GX_webresponse.AddString(gxwrpcisep+"{c:\""+GXUtil.EncodeJSConstant( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",d:\""+GXUtil.EncodeJSConstant( ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
-         gxdynajaxindex = (int)(gxdynajaxindex+1);
+         gxdynajaxindex = gxdynajaxindex+1;
          gxwrpcisep = ",";
       }
       context.GX_webresponse.AddString(")");
@@ -281,15 +281,15 @@ namespace GeneXus.Programs {
          // stays "12". This keeps item values in the same form as the filter variable formatted
          // below.
          gxdynajaxvalue = (short)(NumberUtil.Val( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex)), "."));
-         dynavSucursalcoddgisuc.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(gxdynajaxvalue), 4, 0)), ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-         gxdynajaxindex = (int)(gxdynajaxindex+1);
+         dynavSucursalcoddgisuc.addItem(StringUtil.Trim( StringUtil.Str( gxdynajaxvalue, 4, 0)), ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
+         gxdynajaxindex = gxdynajaxindex+1;
       }
       if ( dynavSucursalcoddgisuc.ItemCount > 0 )
       {
          // The selected branch is formatted the same way, checked against the refilled combo and
          // assigned back to the client.
-         AV42SucursalCodDgiSuc = (short)(NumberUtil.Val( dynavSucursalcoddgisuc.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0))), "."));
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0)));
+         AV42SucursalCodDgiSuc = (short)(NumberUtil.Val( dynavSucursalcoddgisuc.getValidValue(StringUtil.Trim( StringUtil.Str( AV42SucursalCodDgiSuc, 4, 0))), "."));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( AV42SucursalCodDgiSuc, 4, 0)));
       }
    }
 
@@ -303,7 +303,7 @@ namespace GeneXus.Programs {
       gxdynajaxctrldescr.Clear();
       // The first entry is always code 0, "Todas", so the list is never empty. Code 0 stands for
       // every branch, as 0 does in the document type filter.
-      gxdynajaxctrlcodr.Add(StringUtil.Str( (decimal)(0), 1, 0));
+      gxdynajaxctrlcodr.Add(StringUtil.Str( 0, 1, 0));
       gxdynajaxctrldescr.Add("Todas");
       /* Using cursor H001F2 */
       pr_default.execute(0, new Object[] {AV6Context.gxTpr_Empresaid});
@@ -313,7 +313,7 @@ namespace GeneXus.Programs {
       {
          // NToC with "." and an empty thousands separator yields plain digits, so 1234 becomes
          // "1234". The html method can then parse it back with Val.
-         gxdynajaxctrlcodr.Add(StringUtil.LTrim( StringUtil.NToC( (decimal)(H001F2_A320SucursalCodDgiSuc[0]), 4, 0, ".", "")));
+         gxdynajaxctrlcodr.Add(StringUtil.LTrim( StringUtil.NToC( H001F2_A320SucursalCodDgiSuc[0], 4, 0, ".", "")));
          gxdynajaxctrldescr.Add(StringUtil.RTrim( H001F2_A317SucursalNombre[0]));
          pr_default.readNext(0);
       }

@@ -242,7 +242,7 @@ namespace GeneXus.Programs
          }
          // The counter advances for every loaded row, sent or not, so the page window test stays
          // aligned with the full result set.
-         GRID_nCurrentRecord = (int)(GRID_nCurrentRecord+1);
+         GRID_nCurrentRecord = GRID_nCurrentRecord+1;
       }
 
       /// <summary>

@@ -59,7 +59,7 @@ namespace GeneXus.Programs
          A485CFERecEstado = "";
          A231FEHash = "";
          // Date-time fields use the same DateTime.MinValue empty value as the date-only fields.
-         A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+         A199SobreConsultaFechaHora = DateTime.MinValue;
          GX_FocusControl = "";
          Form = new GXWebForm();
          sPrefix = "";
@@ -125,7 +125,7 @@ namespace GeneXus.Programs
          AV94CFERecEstado = "";
          A232FEEstadoEntreEmpresas = "";
          A321FEFacturaIdUnico = "";
-         A2FEFechaAlta = (DateTime)(DateTime.MinValue);
+         A2FEFechaAlta = DateTime.MinValue;
          AV92SubFEFacturaIDUnico = "";
          GXKey = "";
          GXCCtl = "";
@@ -305,7 +305,7 @@ namespace GeneXus.Programs
          AV68extraData = new SdtWSUpgradeFacturaExtraData(context);
          AV69sobre = new SdtSobre(context);
          AV71WSUpgradeFactura = new SdtWSUpgradeFactura(context);
-         GXt_dtime2 = (DateTime)(DateTime.MinValue);
+         GXt_dtime2 = DateTime.MinValue;
          AV89ExcelFilename = "";
          AV90ErrorMessage = "";
          sStyleString = "";

@@ -21,11 +21,11 @@ namespace GeneXus.Programs
 		protected int subGrid_Pagecount( )
 		{
 			GRID_nRecordCount = subGrid_Recordcount( );
-			if ( ((int)((GRID_nRecordCount) % (subGrid_Recordsperpage( )))) == 0 )
+			if ( ((GRID_nRecordCount) % (subGrid_Recordsperpage( ))) == 0 )
 			{
-				return (int)(NumberUtil.Int( (long)((decimal)(GRID_nRecordCount/ (decimal)(subGrid_Recordsperpage( ))))));
+				return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_Recordsperpage( )))));
 			}
-			return (int)(NumberUtil.Int( (long)((decimal)(GRID_nRecordCount/ (decimal)(subGrid_Recordsperpage( )))))+1);
+			return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_Recordsperpage( ))))+1);
 		}
 
 		protected int subGrid_Recordcount( )
@@ -55,20 +55,20 @@ namespace GeneXus.Programs
 		{
 			if ( subGrid_Rows > 0 )
 			{
-				return (int)(subGrid_Rows*1) ;
+				return subGrid_Rows*1 ;
 			}
-			return (int)(-1) ;
+			return -1 ;
 		}
 
 		protected int subGrid_Currentpage( )
 		{
-			return (int)(NumberUtil.Int( (long)((decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_Recordsperpage( )))))+1) ;
+			return (int)(NumberUtil.Int( (long)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_Recordsperpage( ))))+1) ;
 		}
 
 		protected short subgrid_firstpage( )
 		{
 			GRID_nFirstRecordOnPage = 0;
-			return (short)(0) ;
+			return 0 ;
 		}
 
 		protected short subgrid_nextpage( )
@@ -76,26 +76,26 @@ namespace GeneXus.Programs
 			GRID_nRecordCount = subGrid_Recordcount( );
 			if ( ( GRID_nRecordCount >= subGrid_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
 			{
-				GRID_nFirstRecordOnPage = (int)(GRID_nFirstRecordOnPage+subGrid_Recordsperpage( ));
+				GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_Recordsperpage( );
 			}
 			else
 			{
-				return (short)(2) ;
+				return 2 ;
 			}
-			return (short)(0) ;
+			return 0 ;
 		}
 
 		protected short subgrid_previouspage( )
 		{
 			if ( GRID_nFirstRecordOnPage >= subGrid_Recordsperpage( ) )
 			{
-				GRID_nFirstRecordOnPage = (int)(GRID_nFirstRecordOnPage-subGrid_Recordsperpage( ));
+				GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_Recordsperpage( );
 			}
 			else
 			{
-				return (short)(2) ;
+				return 2 ;
 			}
-			return (short)(0) ;
+			return 0 ;
 		}
 
 		protected short subgrid_lastpage( )
@@ -103,33 +103,33 @@ namespace GeneXus.Programs
 			GRID_nRecordCount = subGrid_Recordcount( );
 			if ( GRID_nRecordCount > subGrid_Recordsperpage( ) )
 			{
-				if ( ((int)((GRID_nRecordCount) % (subGrid_Recordsperpage( )))) == 0 )
+				if ( ((GRID_nRecordCount) % (subGrid_Recordsperpage( ))) == 0 )
 				{
-					GRID_nFirstRecordOnPage = (int)(GRID_nRecordCount-subGrid_Recordsperpage( ));
+					GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_Recordsperpage( );
 				}
 				else
 				{
-					GRID_nFirstRecordOnPage = (int)(GRID_nRecordCount-((int)((GRID_nRecordCount) % (subGrid_Recordsperpage( )))));
+					GRID_nFirstRecordOnPage = GRID_nRecordCount-((GRID_nRecordCount) % (subGrid_Recordsperpage( )));
 				}
 			}
 			else
 			{
 				GRID_nFirstRecordOnPage = 0;
 			}
-			return (short)(0) ;
+			return 0 ;
 		}
 
 		protected int subgrid_gotopage( int nPageNo )
 		{
 			if ( nPageNo > 0 )
 			{
-				GRID_nFirstRecordOnPage = (int)(subGrid_Recordsperpage( )*(nPageNo-1));
+				GRID_nFirstRecordOnPage = subGrid_Recordsperpage( )*(nPageNo-1);
 			}
 			else
 			{
 				GRID_nFirstRecordOnPage = 0;
 			}
-			return (int)(0) ;
+			return 0 ;
 		}
 
 		protected void STRUP1F0( )
@@ -139,7 +139,7 @@ namespace GeneXus.Programs
 			AV101Pgmname = "WWFacturaElectronica";
 			context.Gx_err = 0;
 			cmbavComprobantesexternos.Enabled = 0;
-			context.httpAjaxContext.ajax_rsp_assign_prop("", false, cmbavComprobantesexternos_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(cmbavComprobantesexternos.Enabled), 5, 0)));
+			context.httpAjaxContext.ajax_rsp_assign_prop("", false, cmbavComprobantesexternos_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( cmbavComprobantesexternos.Enabled, 5, 0)));
 			chkavError.Enabled = 0;
 			edtavCferecestado_Enabled = 0;
 			edtavSubfefacturaidunico_Enabled = 0;
@@ -154,7 +154,7 @@ namespace GeneXus.Programs
 				cmbavFeiddoctipocfe.Name = cmbavFeiddoctipocfe_Internalname;
 				cmbavFeiddoctipocfe.CurrentValue = cgiGet( cmbavFeiddoctipocfe_Internalname);
 				AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( cgiGet( cmbavFeiddoctipocfe_Internalname), "."));
-				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( AV14FEIDDocTipoCFE, 3, 0)));
 				if ( ( ( context.localUtil.CToN( cgiGet( edtavFeiddocnro_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtavFeiddocnro_Internalname), ",", ".") > Convert.ToDecimal( 9999999 )) ) )
 				{
 					GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vFEIDDOCNRO");
@@ -162,12 +162,12 @@ namespace GeneXus.Programs
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					AV16FEIDDocNro = 0;
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrim( StringUtil.Str( (decimal)(AV16FEIDDocNro), 7, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrim( StringUtil.Str( AV16FEIDDocNro, 7, 0)));
 				}
 				else
 				{
 					AV16FEIDDocNro = (int)(context.localUtil.CToN( cgiGet( edtavFeiddocnro_Internalname), ",", "."));
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrim( StringUtil.Str( (decimal)(AV16FEIDDocNro), 7, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV16FEIDDocNro", StringUtil.LTrim( StringUtil.Str( AV16FEIDDocNro, 7, 0)));
 				}
 				AV17FEIDDocSerie = cgiGet( edtavFeiddocserie_Internalname);
 				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV17FEIDDocSerie", AV17FEIDDocSerie);
@@ -206,7 +206,7 @@ namespace GeneXus.Programs
 				cmbavFerespuestaconfirmada.Name = cmbavFerespuestaconfirmada_Internalname;
 				cmbavFerespuestaconfirmada.CurrentValue = cgiGet( cmbavFerespuestaconfirmada_Internalname);
 				AV56FERespuestaConfirmada = (short)(NumberUtil.Val( cgiGet( cmbavFerespuestaconfirmada_Internalname), "."));
-				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
 				AV25FERecRznSocRecep = cgiGet( edtavFerecrznsocrecep_Internalname);
 				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV25FERecRznSocRecep", AV25FERecRznSocRecep);
 				AV79FEEmiRznSoc = cgiGet( edtavFeemirznsoc_Internalname);
@@ -216,7 +216,7 @@ namespace GeneXus.Programs
 				dynavSucursalcoddgisuc.Name = dynavSucursalcoddgisuc_Internalname;
 				dynavSucursalcoddgisuc.CurrentValue = cgiGet( dynavSucursalcoddgisuc_Internalname);
 				AV42SucursalCodDgiSuc = (short)(NumberUtil.Val( cgiGet( dynavSucursalcoddgisuc_Internalname), "."));
-				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( AV42SucursalCodDgiSuc, 4, 0)));
 				AV58FEFacturaIDUnico = cgiGet( edtavFefacturaidunico_Internalname);
 				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV58FEFacturaIDUnico", AV58FEFacturaIDUnico);
 				AV91FEAdenda = cgiGet( edtavFeadenda_Internalname);
@@ -238,12 +238,12 @@ namespace GeneXus.Programs
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					AV80FECabIdFiltro = 0;
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrim( StringUtil.Str( (decimal)(AV80FECabIdFiltro), 15, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrim( StringUtil.Str( AV80FECabIdFiltro, 15, 0)));
 				}
 				else
 				{
 					AV80FECabIdFiltro = (long)(context.localUtil.CToN( cgiGet( edtavFecabidfiltro_Internalname), ",", "."));
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrim( StringUtil.Str( (decimal)(AV80FECabIdFiltro), 15, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV80FECabIdFiltro", StringUtil.LTrim( StringUtil.Str( AV80FECabIdFiltro, 15, 0)));
 				}
 				if ( ( ( context.localUtil.CToN( cgiGet( edtavFilas_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtavFilas_Internalname), ",", ".") > Convert.ToDecimal( 999 )) ) )
 				{
@@ -252,12 +252,12 @@ namespace GeneXus.Programs
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					AV73filas = 0;
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV73filas", StringUtil.LTrim( StringUtil.Str( (decimal)(AV73filas), 3, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV73filas", StringUtil.LTrim( StringUtil.Str( AV73filas, 3, 0)));
 				}
 				else
 				{
 					AV73filas = (short)(context.localUtil.CToN( cgiGet( edtavFilas_Internalname), ",", "."));
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV73filas", StringUtil.LTrim( StringUtil.Str( (decimal)(AV73filas), 3, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV73filas", StringUtil.LTrim( StringUtil.Str( AV73filas, 3, 0)));
 				}
 				/* Read saved values. */
 				nRC_Grid = (short)(context.localUtil.CToN( cgiGet( "nRC_Grid"), ",", "."));

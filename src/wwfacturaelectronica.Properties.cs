@@ -186,7 +186,7 @@ public override void initialize_properties( )
 	subGrid_Rows = 0;
 	Form.Headerrawhtml = "";
 	Form.Background = "";
-	Form.Backcolor = (int)(0x00FFFFFF);
+	Form.Backcolor = 0x00FFFFFF;
 	Form.Caption = "Work With Factura Electronica";
 	context.GX_msglist.DisplayMode = 1;
 }

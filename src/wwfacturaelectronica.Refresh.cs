@@ -12,7 +12,7 @@ namespace GeneXus.Programs
             GridContainer.PageSize = subGrid_Recordsperpage();
             wbStart = 109;
             nGXsfl_109_idx = 1;
-            sGXsfl_109_idx = GeneXus.Utils.StringUtil.PadL(GeneXus.Utils.StringUtil.LTrim(GeneXus.Utils.StringUtil.Str((decimal)(nGXsfl_109_idx), 4, 0)), 4, "0");
+            sGXsfl_109_idx = GeneXus.Utils.StringUtil.PadL(GeneXus.Utils.StringUtil.LTrim(GeneXus.Utils.StringUtil.Str(nGXsfl_109_idx, 4, 0)), 4, "0");
             edtavWarning_Internalname = "vWARNING_" + sGXsfl_109_idx;
             edtavConsultarenvio_Internalname = "vCONSULTARENVIO_" + sGXsfl_109_idx;
             edtFEError_Internalname = "FEERROR_" + sGXsfl_109_idx;
@@ -130,10 +130,10 @@ namespace GeneXus.Programs
                   n4FEIDDocTipoCFE = H001F3_n4FEIDDocTipoCFE[0];
                   A1EmpresaId = H001F3_A1EmpresaId[0];
                   A21FEEMICdgDGISucur = H001F3_A21FEEMICdgDGISucur[0];
-                  context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A21FEEMICdgDGISucur", GeneXus.Utils.StringUtil.LTrim( GeneXus.Utils.StringUtil.Str( (decimal)(A21FEEMICdgDGISucur), 4, 0)));
+                  context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A21FEEMICdgDGISucur", GeneXus.Utils.StringUtil.LTrim( GeneXus.Utils.StringUtil.Str( A21FEEMICdgDGISucur, 4, 0)));
                   n21FEEMICdgDGISucur = H001F3_n21FEEMICdgDGISucur[0];
                   A310FEFacturaEsExterna = H001F3_A310FEFacturaEsExterna[0];
-                  context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A310FEFacturaEsExterna", GeneXus.Utils.StringUtil.Str( (decimal)(A310FEFacturaEsExterna), 1, 0));
+                  context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A310FEFacturaEsExterna", GeneXus.Utils.StringUtil.Str( A310FEFacturaEsExterna, 1, 0));
                   n310FEFacturaEsExterna = H001F3_n310FEFacturaEsExterna[0];
                   A179FEAdenda = H001F3_A179FEAdenda[0];
                   context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A179FEAdenda", A179FEAdenda);
@@ -217,10 +217,10 @@ namespace GeneXus.Programs
                      n4FEIDDocTipoCFE = H001F4_n4FEIDDocTipoCFE[0];
                      A1EmpresaId = H001F4_A1EmpresaId[0];
                      A21FEEMICdgDGISucur = H001F4_A21FEEMICdgDGISucur[0];
-                     context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A21FEEMICdgDGISucur", GeneXus.Utils.StringUtil.LTrim( GeneXus.Utils.StringUtil.Str( (decimal)(A21FEEMICdgDGISucur), 4, 0)));
+                     context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A21FEEMICdgDGISucur", GeneXus.Utils.StringUtil.LTrim( GeneXus.Utils.StringUtil.Str( A21FEEMICdgDGISucur, 4, 0)));
                      n21FEEMICdgDGISucur = H001F4_n21FEEMICdgDGISucur[0];
                      A310FEFacturaEsExterna = H001F4_A310FEFacturaEsExterna[0];
-                     context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A310FEFacturaEsExterna", GeneXus.Utils.StringUtil.Str( (decimal)(A310FEFacturaEsExterna), 1, 0));
+                     context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A310FEFacturaEsExterna", GeneXus.Utils.StringUtil.Str( A310FEFacturaEsExterna, 1, 0));
                      n310FEFacturaEsExterna = H001F4_n310FEFacturaEsExterna[0];
                      A179FEAdenda = H001F4_A179FEAdenda[0];
                      context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A179FEAdenda", A179FEAdenda);

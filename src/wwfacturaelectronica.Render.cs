@@ -25,7 +25,7 @@ namespace GeneXus.Programs {
          {
             GxWebStd.gx_button_ctrl( context, "GRID_FIRSTPAGE", "|<", 1);
             GxWebStd.gx_button_ctrl( context, "GRID_PREVPAGE", "<", 1);
-            context.WriteHtmlText( " Página "+StringUtil.LTrimStr( (decimal)(subGrid_Currentpage( )), 6, 0)+" ") ;
+            context.WriteHtmlText( " Página "+StringUtil.LTrimStr( subGrid_Currentpage( ), 6, 0)+" ") ;
             GxWebStd.gx_button_ctrl( context, "GRID_NEXTPAGE", ">", 1);
             GxWebStd.gx_button_ctrl( context, "GRID_LASTPAGE", ">|", 1);
          }
@@ -34,27 +34,27 @@ namespace GeneXus.Programs {
          {
             context.WriteHtmlText( "<div class=\"ErrorViewer\">"+System.Web.HttpUtility.HtmlEncode( context.GX_msglist.getItemText(idxLst))+"</div>") ;
          }
-         GxWebStd.gx_hidden_field( context, "nRC_Grid", StringUtil.LTrimStr( (decimal)(GridContainer.RowCount), 4, 0));
-         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrimStr( (decimal)(AV31empresaID), 15, 0));
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrimStr( (decimal)(GRID_nFirstRecordOnPage), 15, 0));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrimStr( (decimal)(GRID_nEOF), 1, 0));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrimStr( (decimal)(subGrid_Rows), 4, 0));
-         GxWebStd.gx_hidden_field( context, "GXH_vFEIDDOCTIPOCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
-         GxWebStd.gx_hidden_field( context, "GXH_vFEIDDOCNRO", StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0));
+         GxWebStd.gx_hidden_field( context, "nRC_Grid", StringUtil.LTrimStr( GridContainer.RowCount, 4, 0));
+         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrimStr( AV31empresaID, 15, 0));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrimStr( GRID_nFirstRecordOnPage, 15, 0));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrimStr( GRID_nEOF, 1, 0));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrimStr( subGrid_Rows, 4, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vFEIDDOCTIPOCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vFEIDDOCNRO", StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0));
          GxWebStd.gx_hidden_field( context, "GXH_vFEIDDOCSERIE", AV17FEIDDocSerie);
          GxWebStd.gx_hidden_field( context, "GXH_vFEFECHAALTAINI", context.localUtil.Format(AV26FEFechaAltaIni, "99/99/99"));
          GxWebStd.gx_hidden_field( context, "GXH_vFEFECHAALTAFIN", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
-         GxWebStd.gx_hidden_field( context, "GXH_vFERESPUESTACONFIRMADA", StringUtil.LTrimStr( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vFERESPUESTACONFIRMADA", StringUtil.LTrimStr( AV56FERespuestaConfirmada, 1, 0));
          GxWebStd.gx_hidden_field( context, "GXH_vFERECRZNSOCRECEP", AV25FERecRznSocRecep);
          GxWebStd.gx_hidden_field( context, "GXH_vFEEMIRZNSOC", AV79FEEmiRznSoc);
          GxWebStd.gx_hidden_field( context, "GXH_vFERECDOCRECEP", AV78FERECDOCRECEP);
-         GxWebStd.gx_hidden_field( context, "GXH_vSUCURSALCODDGISUC", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vSUCURSALCODDGISUC", StringUtil.LTrimStr( AV42SucursalCodDgiSuc, 4, 0));
          GxWebStd.gx_hidden_field( context, "GXH_vFEFACTURAIDUNICO", AV58FEFacturaIDUnico);
          GxWebStd.gx_hidden_field( context, "GXH_vFEADENDA", AV91FEAdenda);
          GxWebStd.gx_hidden_field( context, "GXH_vFECABESTADOFACTURA", AV18FECabEstadoFactura);
          GxWebStd.gx_hidden_field( context, "GXH_vSOLOCONERROR", AV74SoloConError);
          GxWebStd.gx_hidden_field( context, "GXH_vFEESTADOENTREEMPRESAS", AV57FEEstadoEntreEmpresas);
-         GxWebStd.gx_hidden_field( context, "GXH_vFECABIDFILTRO", StringUtil.LTrimStr( (decimal)(AV80FECabIdFiltro), 15, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vFECABIDFILTRO", StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0));
          GxWebStd.gx_hidden_field( context, "_EventRowId", "");
          context.WriteHtmlText( "</form></body></html>") ;
       }
@@ -68,12 +68,12 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe_Internalname, "Tipo de CFE", "", "", lblFiltertextfeiddoctipocfe_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
             context.WriteHtmlText( "</td><td>") ;
-            GxWebStd.gx_combobox_ctrl1( context, cmbavFeiddoctipocfe, StringUtil.Trim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0)));
+            GxWebStd.gx_combobox_ctrl1( context, cmbavFeiddoctipocfe, StringUtil.Trim( StringUtil.Str( AV14FEIDDocTipoCFE, 3, 0)));
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddocnro_Internalname, "Número", "", "", lblFiltertextfeiddocnro_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
             context.WriteHtmlText( "</td><td>") ;
-            GxWebStd.gx_single_line_edit( context, edtavFeiddocnro_Internalname, StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0), 1, 1);
+            GxWebStd.gx_single_line_edit( context, edtavFeiddocnro_Internalname, StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0), 1, 1);
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddocserie_Internalname, "Serie", "", "", lblFiltertextfeiddocserie_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
@@ -91,7 +91,7 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "</td><td>") ;
             GxWebStd.gx_combobox_ctrl1( context, cmbavComprobantesexternos, StringUtil.BoolToStr( AV32ComprobantesExternos));
             GxWebStd.gx_label_ctrl( context, lblTextyarespondida_Internalname, "Ya respondida", "", "", lblTextyarespondida_Jsonclick, "", "", "TextBlock", 0, "", lblTextyarespondida_Visible, 1, 0, "HLP_WWFacturaElectronica.htm");
-            GxWebStd.gx_combobox_ctrl1( context, cmbavFerespuestaconfirmada, StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+            GxWebStd.gx_combobox_ctrl1( context, cmbavFerespuestaconfirmada, StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe3_Internalname, "Receptor", "", "", lblFiltertextfeiddoctipocfe3_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
@@ -111,7 +111,7 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe4_Internalname, "Sucursal", "", "", lblFiltertextfeiddoctipocfe4_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
             context.WriteHtmlText( "</td><td>") ;
-            GxWebStd.gx_combobox_ctrl1( context, dynavSucursalcoddgisuc, StringUtil.Trim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0)));
+            GxWebStd.gx_combobox_ctrl1( context, dynavSucursalcoddgisuc, StringUtil.Trim( StringUtil.Str( AV42SucursalCodDgiSuc, 4, 0)));
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe5_Internalname, "Id único", "", "", lblFiltertextfeiddoctipocfe5_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
@@ -138,12 +138,12 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfecabestadofactura5_Internalname, "Id", "", "", lblFiltertextfecabestadofactura5_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
             context.WriteHtmlText( "</td><td>") ;
-            GxWebStd.gx_single_line_edit( context, edtavFecabidfiltro_Internalname, StringUtil.LTrimStr( (decimal)(AV80FECabIdFiltro), 15, 0), 1, 1);
+            GxWebStd.gx_single_line_edit( context, edtavFecabidfiltro_Internalname, StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0), 1, 1);
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td>") ;
             GxWebStd.gx_label_ctrl( context, lblFiltertextfecabestadofactura3_Internalname, "Filas por página", "", "", lblFiltertextfecabestadofactura3_Jsonclick, "", "", "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronica.htm");
             context.WriteHtmlText( "</td><td>") ;
-            GxWebStd.gx_single_line_edit( context, edtavFilas_Internalname, StringUtil.LTrimStr( (decimal)(AV73filas), 3, 0), 1, 1);
+            GxWebStd.gx_single_line_edit( context, edtavFilas_Internalname, StringUtil.LTrimStr( AV73filas, 3, 0), 1, 1);
             context.WriteHtmlText( "</td></tr>") ;
             context.WriteHtmlText( "<tr><td colspan=\"2\">") ;
             GxWebStd.gx_button_ctrl( context, bttButton1_Internalname, "Generar Sobres", 1);
@@ -174,13 +174,13 @@ namespace GeneXus.Programs {
          GridRow.AddBitmap( "", edtavGenerarcfe_Internalname, AV19GenerarCFE, edtavGenerarcfe_Tooltiptext, edtavGenerarcfe_Visible, "vGENERARCFE", "", "");
          GridRow.AddBitmap( "", edtavGenerarsobre_Internalname, AV20GenerarSobre, edtavGenerarsobre_Tooltiptext, edtavGenerarsobre_Visible, "vGENERARSOBRE", "", "");
          GridRow.AddBitmap( "", edtavDownload_Internalname, AV59download, edtavDownload_Tooltiptext, edtavDownload_Visible, "vDOWNLOAD", "", "");
-         GridRow.AddEdit( "Empresa", edtEmpresaId_Internalname, StringUtil.LTrimStr( (decimal)(A1EmpresaId), 15, 0), "", 0, "");
-         GridRow.AddEdit( "Id", edtFECabId_Internalname, StringUtil.LTrimStr( (decimal)(A3FECabId), 15, 0), StringUtil.LTrimStr( (decimal)(A3FECabId), 15, 0), 1, "");
-         GridRow.AddEdit( "Tipo", cmbFEIDDocTipoCFE_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0)), cmbFEIDDocTipoCFE.Description( StringUtil.Trim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0))), 1, "");
-         GridRow.AddEdit( "Número", edtFEIDDocNro_Internalname, StringUtil.LTrimStr( (decimal)(A6FEIDDocNro), 7, 0), StringUtil.LTrimStr( (decimal)(A6FEIDDocNro), 7, 0), 1, "");
+         GridRow.AddEdit( "Empresa", edtEmpresaId_Internalname, StringUtil.LTrimStr( A1EmpresaId, 15, 0), "", 0, "");
+         GridRow.AddEdit( "Id", edtFECabId_Internalname, StringUtil.LTrimStr( A3FECabId, 15, 0), StringUtil.LTrimStr( A3FECabId, 15, 0), 1, "");
+         GridRow.AddEdit( "Tipo", cmbFEIDDocTipoCFE_Internalname, StringUtil.Trim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0)), cmbFEIDDocTipoCFE.Description( StringUtil.Trim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0))), 1, "");
+         GridRow.AddEdit( "Número", edtFEIDDocNro_Internalname, StringUtil.LTrimStr( A6FEIDDocNro, 7, 0), StringUtil.LTrimStr( A6FEIDDocNro, 7, 0), 1, "");
          GridRow.AddEdit( "Serie", edtFEIDDocSerie_Internalname, A5FEIDDocSerie, A5FEIDDocSerie, 1, "");
          GridRow.AddEdit( "Emisión", edtFEIDDocFchEmis_Internalname, context.localUtil.Format(A7FEIDDocFchEmis, "99/99/99"), context.localUtil.Format(A7FEIDDocFchEmis, "99/99/99"), 1, "");
-         GridRow.AddEdit( "RUC emisor", edtFEEMIRUCEmisor_Internalname, StringUtil.LTrimStr( (decimal)(A14FEEMIRUCEmisor), 12, 0), StringUtil.LTrimStr( (decimal)(A14FEEMIRUCEmisor), 12, 0), edtFEEMIRUCEmisor_Visible, "");
+         GridRow.AddEdit( "RUC emisor", edtFEEMIRUCEmisor_Internalname, StringUtil.LTrimStr( A14FEEMIRUCEmisor, 12, 0), StringUtil.LTrimStr( A14FEEMIRUCEmisor, 12, 0), edtFEEMIRUCEmisor_Visible, "");
          GridRow.AddEdit( "Emisor", edtFEEMIRznSoc_Internalname, A15FEEMIRznSoc, A15FEEMIRznSoc, edtFEEMIRznSoc_Visible, "");
          GridRow.AddEdit( "Doc. receptor", edtFERECDocRecep_Internalname, A27FERECDocRecep, A27FERECDocRecep, edtFERECDocRecep_Visible, "");
          GridRow.AddEdit( "Receptor", edtFERECRznSocRecep_Internalname, A28FERECRznSocRecep, A28FERECRznSocRecep, edtFERECRznSocRecep_Visible, "");
@@ -189,24 +189,24 @@ namespace GeneXus.Programs {
          GridRow.AddEdit( "Estado", cmbFECabEstadoFactura_Internalname, A103FECabEstadoFactura, cmbFECabEstadoFactura.Description( A103FECabEstadoFactura), cmbFECabEstadoFactura.Visible, "");
          GridRow.AddEdit( "Estado recibido", edtavCferecestado_Internalname, AV94CFERecEstado, AV94CFERecEstado, edtavCferecestado_Visible, "");
          GridRow.AddEdit( "Estado entre empresas", cmbFEEstadoEntreEmpresas_Internalname, A232FEEstadoEntreEmpresas, cmbFEEstadoEntreEmpresas.Description( A232FEEstadoEntreEmpresas), 1, "");
-         GridRow.AddEdit( "Apta resumen", edtFECabAptaResumen_Internalname, StringUtil.LTrimStr( (decimal)(A224FECabAptaResumen), 1, 0), StringUtil.LTrimStr( (decimal)(A224FECabAptaResumen), 1, 0), 1, "");
-         GridRow.AddEdit( "Sobre", edtSobreId_Internalname, StringUtil.LTrimStr( (decimal)(A157SobreId), 15, 0), StringUtil.LTrimStr( (decimal)(A157SobreId), 15, 0), 1, "SOBREID");
+         GridRow.AddEdit( "Apta resumen", edtFECabAptaResumen_Internalname, StringUtil.LTrimStr( A224FECabAptaResumen, 1, 0), StringUtil.LTrimStr( A224FECabAptaResumen, 1, 0), 1, "");
+         GridRow.AddEdit( "Sobre", edtSobreId_Internalname, StringUtil.LTrimStr( A157SobreId, 15, 0), StringUtil.LTrimStr( A157SobreId, 15, 0), 1, "SOBREID");
          GridRow.AddBitmap( "", edtavDownloadsobre_Internalname, AV81DownloadSobre, edtavDownloadsobre_Tooltiptext, edtavDownloadsobre_Visible, "vDOWNLOADSOBRE", "", "");
          GridRow.AddBitmap( "", edtavDownloadackcfe_Internalname, AV83DownloadACKCfe, "Descargar respuesta de DGI a los CFE", edtavDownloadackcfe_Visible, "vDOWNLOADACKCFE", "", "");
          GridRow.AddBitmap( "", edtavDownloadacksobre_Internalname, AV84DownloadACKSobre, "Descargar respuesta de DGI al sobre", edtavDownloadacksobre_Visible, "vDOWNLOADACKSOBRE", "", "");
-         GridRow.AddEdit( "Sobre EE", edtSobreEEId_Internalname, StringUtil.LTrimStr( (decimal)(A236SobreEEId), 15, 0), StringUtil.LTrimStr( (decimal)(A236SobreEEId), 15, 0), 1, "SOBREEEID");
+         GridRow.AddEdit( "Sobre EE", edtSobreEEId_Internalname, StringUtil.LTrimStr( A236SobreEEId, 15, 0), StringUtil.LTrimStr( A236SobreEEId, 15, 0), 1, "SOBREEEID");
          GridRow.AddBitmap( "", edtavDownloadsobreee_Internalname, AV82DownloadSobreEE, edtavDownloadsobreee_Tooltiptext, edtavDownloadsobreee_Visible, "vDOWNLOADSOBREEE", "", "");
          GridRow.AddBitmap( "", edtavDownloadsobreeeackcfe_Internalname, AV97DownloadSobreEEACKCfe, "Descargar respuesta a los CFE Entre Empresas", edtavDownloadsobreeeackcfe_Visible, "vDOWNLOADSOBREEEACKCFE", "", "");
          GridRow.AddBitmap( "", edtavDownloadsobreeeacksobre_Internalname, AV98DownloadSobreEEACKSobre, "Descargar respuesta al sobre Entre Empresas", edtavDownloadsobreeeacksobre_Visible, "vDOWNLOADSOBREEEACKSOBRE", "", "");
          GridRow.AddEdit( "", edtFEFacturaIdUnico_Internalname, A321FEFacturaIdUnico, "", 0, "");
-         GridRow.AddEdit( "Supera tope", chkFECabSuperaTope_Internalname, StringUtil.LTrimStr( (decimal)(A225FECabSuperaTope), 1, 0), (A225FECabSuperaTope==1 ? "Sí" : "No"), 1, "");
+         GridRow.AddEdit( "Supera tope", chkFECabSuperaTope_Internalname, StringUtil.LTrimStr( A225FECabSuperaTope, 1, 0), (A225FECabSuperaTope==1 ? "Sí" : "No"), 1, "");
          GridRow.AddBitmap( "", edtavSincronizar_Internalname, AV35sincronizar, "Sincronizar", edtavSincronizar_Visible, "vSINCRONIZAR", "", "");
          GridRow.AddEdit( "Alta", edtFEFechaAlta_Internalname, context.localUtil.Format(A2FEFechaAlta, "99/99/99"), context.localUtil.Format(A2FEFechaAlta, "99/99/99"), 1, "");
          GridRow.AddEdit( "Id único", edtavSubfefacturaidunico_Internalname, AV92SubFEFacturaIDUnico, AV92SubFEFacturaIDUnico, edtavSubfefacturaidunico_Visible, "");
          GridRow.AddBitmap( "", edtavEnviarpdf_Internalname, AV95enviarPDF, edtavEnviarpdf_Tooltiptext, edtavEnviarpdf_Visible, "", "", "");
          GridContainer.AddRow(GridRow);
          nGXsfl_109_idx = (short)(((subGrid_Islastpage==1)&&(nGXsfl_109_idx+1>subGrid_Recordsperpage( )) ? 1 : nGXsfl_109_idx+1));
-         sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+         sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_idx, 4, 0), 4, "0");
          SubsflControlProps_1092( ) ;
       }
 

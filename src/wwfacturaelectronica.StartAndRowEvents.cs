@@ -22,7 +22,7 @@ namespace GeneXus.Programs
 		{
 			/* Start Routine */
          bttButtonfirmar_Visible = 0;
-         AssignProp("", false, bttButtonfirmar_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttButtonfirmar_Visible), 5, 0), true);
+         AssignProp("", false, bttButtonfirmar_Internalname, "Visible", StringUtil.LTrimStr( bttButtonfirmar_Visible, 5, 0), true);
          new isauthorized(context ).execute(  AV101Pgmname, out  AV5IsAuthorized) ;
          if ( ! AV5IsAuthorized )
          {
@@ -57,7 +57,7 @@ namespace GeneXus.Programs
             AV27FEFechaAltaFin = context.localUtil.CToD( AV67WebSessionWWFacElec.Get("FECFIN"), 2);
             AssignAttri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
             AV80FECabIdFiltro = (long)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("FECABID"), "."));
-            AssignAttri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( (decimal)(AV80FECabIdFiltro), 15, 0));
+            AssignAttri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0));
             GXt_char1 = AV18FECabEstadoFactura;
             new convcharadominiochar(context ).execute(  StringUtil.Substring( AV67WebSessionWWFacElec.Get("ESTADO"), 1, 2), out  GXt_char1) ;
             AV18FECabEstadoFactura = GXt_char1;
@@ -67,15 +67,15 @@ namespace GeneXus.Programs
             AV57FEEstadoEntreEmpresas = GXt_char1;
             AssignAttri("", false, "AV57FEEstadoEntreEmpresas", AV57FEEstadoEntreEmpresas);
             AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("TIPOCFE"), "."));
-            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
             AV16FEIDDocNro = (int)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("IDDOCNRO"), "."));
-            AssignAttri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0));
+            AssignAttri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0));
             AV17FEIDDocSerie = AV67WebSessionWWFacElec.Get("IDDOCSERIE");
             AssignAttri("", false, "AV17FEIDDocSerie", AV17FEIDDocSerie);
             AV42SucursalCodDgiSuc = (short)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("CODSUCDGI"), "."));
-            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
+            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( AV42SucursalCodDgiSuc, 4, 0));
             AV56FERespuestaConfirmada = (short)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("RESPCONFIRMADA"), "."));
-            AssignAttri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
+            AssignAttri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( AV56FERespuestaConfirmada, 1, 0));
             AV74SoloConError = AV67WebSessionWWFacElec.Get("SOLOCONERROR");
             AssignAttri("", false, "AV74SoloConError", AV74SoloConError);
             AV75filasX = (short)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("FILAS"), "."));
@@ -88,14 +88,14 @@ namespace GeneXus.Programs
             AV27FEFechaAltaFin = Gx_date;
             AssignAttri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
             AV14FEIDDocTipoCFE = 0;
-            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
+            AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
             AV42SucursalCodDgiSuc = 0;
-            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( (decimal)(AV42SucursalCodDgiSuc), 4, 0));
+            AssignAttri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrimStr( AV42SucursalCodDgiSuc, 4, 0));
          }
          edtavImprimir_Tooltiptext = "Imprimir";
          subGrid_Rows = AV75filasX;
          AV73filas = AV75filasX;
-         AssignAttri("", false, "AV73filas", StringUtil.LTrimStr( (decimal)(AV73filas), 3, 0));
+         AssignAttri("", false, "AV73filas", StringUtil.LTrimStr( AV73filas, 3, 0));
          AV35sincronizar = context.GetImagePath( "051d8fda-83eb-4fd6-aa91-d1fd973772f7", "", context.GetTheme( ));
          AV109Sincronizar_GXI = GXDbFile.PathToUrl( context.GetImagePath( "051d8fda-83eb-4fd6-aa91-d1fd973772f7", "", context.GetTheme( )));
          edtavEnviarpdf_Tooltiptext = "Enviar comprobante PDF por correo";
@@ -141,24 +141,24 @@ namespace GeneXus.Programs
             edtavGenerarsobre_Visible = 0;
             cmbFECabEstadoFactura.Visible = 0;
             lblTextyarespondida_Visible = 1;
-            AssignProp("", false, lblTextyarespondida_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(lblTextyarespondida_Visible), 5, 0), true);
+            AssignProp("", false, lblTextyarespondida_Internalname, "Visible", StringUtil.LTrimStr( lblTextyarespondida_Visible, 5, 0), true);
             cmbavFerespuestaconfirmada.Visible = 1;
-            AssignProp("", false, cmbavFerespuestaconfirmada_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbavFerespuestaconfirmada.Visible), 5, 0), true);
+            AssignProp("", false, cmbavFerespuestaconfirmada_Internalname, "Visible", StringUtil.LTrimStr( cmbavFerespuestaconfirmada.Visible, 5, 0), true);
             edtFEEMIRUCEmisor_Visible = 1;
             edtFEEMIRznSoc_Visible = 1;
             edtFERECDocRecep_Visible = 0;
             edtFERECRznSocRecep_Visible = 0;
             bttAcepcomprobantessinerror_Visible = 1;
-            AssignProp("", false, bttAcepcomprobantessinerror_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttAcepcomprobantessinerror_Visible), 5, 0), true);
+            AssignProp("", false, bttAcepcomprobantessinerror_Internalname, "Visible", StringUtil.LTrimStr( bttAcepcomprobantessinerror_Visible, 5, 0), true);
             bttAceptatodosloscomprobantes_Visible = 1;
-            AssignProp("", false, bttAceptatodosloscomprobantes_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttAceptatodosloscomprobantes_Visible), 5, 0), true);
+            AssignProp("", false, bttAceptatodosloscomprobantes_Internalname, "Visible", StringUtil.LTrimStr( bttAceptatodosloscomprobantes_Visible, 5, 0), true);
          }
          else
          {
             lblTextyarespondida_Visible = 0;
-            AssignProp("", false, lblTextyarespondida_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(lblTextyarespondida_Visible), 5, 0), true);
+            AssignProp("", false, lblTextyarespondida_Internalname, "Visible", StringUtil.LTrimStr( lblTextyarespondida_Visible, 5, 0), true);
             cmbavFerespuestaconfirmada.Visible = 0;
-            AssignProp("", false, cmbavFerespuestaconfirmada_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbavFerespuestaconfirmada.Visible), 5, 0), true);
+            AssignProp("", false, cmbavFerespuestaconfirmada_Internalname, "Visible", StringUtil.LTrimStr( cmbavFerespuestaconfirmada.Visible, 5, 0), true);
             edtavEnviarcorreo_Visible = 1;
             edtavConsultarenvio_Visible = 1;
             edtavGenerarcfe_Visible = 1;
@@ -169,9 +169,9 @@ namespace GeneXus.Programs
             edtFERECDocRecep_Visible = 1;
             edtFERECRznSocRecep_Visible = 1;
             bttAcepcomprobantessinerror_Visible = 0;
-            AssignProp("", false, bttAcepcomprobantessinerror_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttAcepcomprobantessinerror_Visible), 5, 0), true);
+            AssignProp("", false, bttAcepcomprobantessinerror_Internalname, "Visible", StringUtil.LTrimStr( bttAcepcomprobantessinerror_Visible, 5, 0), true);
             bttAceptatodosloscomprobantes_Visible = 0;
-            AssignProp("", false, bttAceptatodosloscomprobantes_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttAceptatodosloscomprobantes_Visible), 5, 0), true);
+            AssignProp("", false, bttAceptatodosloscomprobantes_Internalname, "Visible", StringUtil.LTrimStr( bttAceptatodosloscomprobantes_Visible, 5, 0), true);
          }
       }
 
@@ -244,18 +244,18 @@ namespace GeneXus.Programs
             AV9GridState.FromXml(AV7Session.Get(AV101Pgmname+"GridState"), "");
             if ( AV9GridState.gxTpr_Filtervalues.Count >= 4 )
             {
-               AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( ((SdtGridState_FilterValue)AV9GridState.gxTpr_Filtervalues.Item(1)).gxTpr_Value, "."));
-               AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( (decimal)(AV14FEIDDocTipoCFE), 3, 0));
-               AV16FEIDDocNro = (int)(NumberUtil.Val( ((SdtGridState_FilterValue)AV9GridState.gxTpr_Filtervalues.Item(2)).gxTpr_Value, "."));
-               AssignAttri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( (decimal)(AV16FEIDDocNro), 7, 0));
-               AV17FEIDDocSerie = ((SdtGridState_FilterValue)AV9GridState.gxTpr_Filtervalues.Item(3)).gxTpr_Value;
+               AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( AV9GridState.gxTpr_Filtervalues.Item(1).gxTpr_Value, "."));
+               AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
+               AV16FEIDDocNro = (int)(NumberUtil.Val( AV9GridState.gxTpr_Filtervalues.Item(2).gxTpr_Value, "."));
+               AssignAttri("", false, "AV16FEIDDocNro", StringUtil.LTrimStr( AV16FEIDDocNro, 7, 0));
+               AV17FEIDDocSerie = AV9GridState.gxTpr_Filtervalues.Item(3).gxTpr_Value;
                AssignAttri("", false, "AV17FEIDDocSerie", AV17FEIDDocSerie);
-               AV18FECabEstadoFactura = ((SdtGridState_FilterValue)AV9GridState.gxTpr_Filtervalues.Item(4)).gxTpr_Value;
+               AV18FECabEstadoFactura = AV9GridState.gxTpr_Filtervalues.Item(4).gxTpr_Value;
                AssignAttri("", false, "AV18FECabEstadoFactura", AV18FECabEstadoFactura);
             }
             if ( AV9GridState.gxTpr_Currentpage > 0 )
             {
-               AV11GridPageCount = (int)(subGrid_Pagecount());
+               AV11GridPageCount = subGrid_Pagecount();
                if ( ( AV11GridPageCount > 0 ) && ( AV11GridPageCount < AV9GridState.gxTpr_Currentpage ) )
                {
                   subgrid_gotopage( AV11GridPageCount) ;
@@ -276,11 +276,11 @@ namespace GeneXus.Programs
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri("", false, "AV9GridState", AV9GridState);
          AV9GridState.gxTpr_Filtervalues.Clear();
          AV10GridStateFilterValue = new SdtGridState_FilterValue(context);
-         AV10GridStateFilterValue.gxTpr_Value = StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0);
+         AV10GridStateFilterValue.gxTpr_Value = StringUtil.Str( AV14FEIDDocTipoCFE, 3, 0);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri("", false, "AV10GridStateFilterValue", AV10GridStateFilterValue);
          AV9GridState.gxTpr_Filtervalues.Add(AV10GridStateFilterValue, 0);
          AV10GridStateFilterValue = new SdtGridState_FilterValue(context);
-         AV10GridStateFilterValue.gxTpr_Value = StringUtil.Str( (decimal)(AV16FEIDDocNro), 7, 0);
+         AV10GridStateFilterValue.gxTpr_Value = StringUtil.Str( AV16FEIDDocNro, 7, 0);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri("", false, "AV10GridStateFilterValue", AV10GridStateFilterValue);
          AV9GridState.gxTpr_Filtervalues.Add(AV10GridStateFilterValue, 0);
          AV10GridStateFilterValue = new SdtGridState_FilterValue(context);

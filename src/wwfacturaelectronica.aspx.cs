@@ -91,7 +91,7 @@ namespace GeneXus.Programs {
             setAjaxCallMode();
             nRC_Grid = (short)(NumberUtil.Val( GetNextPar( ), "."));
             nGXsfl_109_idx = (short)(NumberUtil.Val( GetNextPar( ), "."));
-            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_idx, 4, 0), 4, "0");
             GXStart( ) ;
             gxnrGrid_newrow( nRC_Grid, nGXsfl_109_idx, sGXsfl_109_idx, AV20GenerarSobre, AV23Imprimir, AV19GenerarCFE, AV15Display, AV59download, AV95enviarPDF, AV35sincronizar, AV82DownloadSobreEE, AV81DownloadSobre, AV98DownloadSobreEEACKSobre, AV97DownloadSobreEEACKCfe, AV84DownloadACKSobre, AV83DownloadACKCfe) ;
             cleanup();

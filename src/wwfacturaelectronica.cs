@@ -95,7 +95,7 @@ namespace GeneXus.Programs {
             // The suffix is the index left-padded with zeros to four characters: 7 becomes "0007"
             // and 12 becomes "0012". Every control name in the row uses this suffix, so ids such
             // as "FECABID_0012" stay unique per row.
-            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_109_idx), 4, 0), 4, "0");
+            sGXsfl_109_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_109_idx, 4, 0), 4, "0");
             // This block repeats the names set before the loop, now with the new suffix. A control
             // added to one list must be added to the other too, or it keeps the previous row's
             // name after the first pass.

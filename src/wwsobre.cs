@@ -29,7 +29,7 @@ namespace GeneXus.Programs {
          new loadcontext(context ).execute( out  AV10Context) ;
          initialize();
          AV11Cursor = (AV8EntreEmpresas ? 2 : 0);
-         AV12Titulo = (AV8EntreEmpresas ? "Sobre entre empresas " : "Sobre ") + StringUtil.LTrimStr( (decimal)(AV9SobreId), 15, 0);
+         AV12Titulo = (AV8EntreEmpresas ? "Sobre entre empresas " : "Sobre ") + StringUtil.LTrimStr( AV9SobreId, 15, 0);
          GxWebStd.set_html_headers( context, 0, "", "");
          GxWebStd.gx_page_start( context, AV12Titulo);
          context.WriteHtmlText( "<h1>" + AV12Titulo + "</h1>") ;
