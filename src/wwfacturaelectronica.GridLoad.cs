@@ -182,11 +182,10 @@ namespace GeneXus.Programs
          }
          // The print link opens in a new browser window.
          edtavImprimir_Linktarget = "_BLANK";
-         GXt_char1 = AV76nompdf;
-         new prcgetparm(context ).execute(  "LOGS", out  GXt_char1) ;
+         new prcgetparm(context ).execute(  "LOGS", out  AV76nompdf) ;
          // Str pads the id to 15 characters and Trim removes the padding. With a LOGS prefix of
          // "C:\logs\" and id 1234, the result is "C:\logs\fact1234.pdf".
-         AV76nompdf = StringUtil.Trim( GXt_char1) + "fact" + StringUtil.Trim( StringUtil.Str( A3FECabId, 15, 0)) + ".pdf";
+         AV76nompdf = StringUtil.Trim( AV76nompdf) + "fact" + StringUtil.Trim( StringUtil.Str( A3FECabId, 15, 0)) + ".pdf";
          // Link parameters are positional and comma separated, so their order is what
          // arcomprobantecfe.aspx receives: company, date, id, PDF name, hash.
          edtavImprimir_Link = formatLink("arcomprobantecfe.aspx") + "?" + UrlEncode("" + A1EmpresaId) + "," + UrlEncode(DateTimeUtil.FormatDateParm(A2FEFechaAlta)) + "," + UrlEncode("" + A3FECabId) + "," + UrlEncode(StringUtil.RTrim(AV76nompdf)) + "," + UrlEncode(StringUtil.RTrim(A231FEHash));
@@ -262,15 +261,12 @@ namespace GeneXus.Programs
       protected void E241F2( )
       {
          // The remote calls receive the date without its time part.
-         GXt_dtime2 = DateTimeUtil.ResetTime( A2FEFechaAlta ) ;
-         AV70WSExisteFactura.execute(A1EmpresaId, GXt_dtime2, A321FEFacturaIdUnico, ref  AV40SincErrorMsg, ref  AV44Existe);
+         AV70WSExisteFactura.execute(A1EmpresaId, DateTimeUtil.ResetTime( A2FEFechaAlta ), A321FEFacturaIdUnico, ref  AV40SincErrorMsg, ref  AV44Existe);
          if ( AV44Existe )
          {
             new getextradatafactura(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  AV68extraData) ;
             AV69sobre.Load(AV31empresaID, AV22sobreId);
-            // The shared temporary is reset again because it is passed on to the upgrade call.
-            GXt_dtime2 = DateTimeUtil.ResetTime( A2FEFechaAlta ) ;
-            AV71WSUpgradeFactura.execute(A1EmpresaId, GXt_dtime2, A321FEFacturaIdUnico, AV68extraData, ref  AV40SincErrorMsg, ref  AV39sincOk);
+            AV71WSUpgradeFactura.execute(A1EmpresaId, DateTimeUtil.ResetTime( A2FEFechaAlta ), A321FEFacturaIdUnico, AV68extraData, ref  AV40SincErrorMsg, ref  AV39sincOk);
          }
       }
 

@@ -287,7 +287,6 @@ namespace GeneXus.Programs
          AV118Consultarenvio_GXI = "";
          AV119Enviarcorreo_GXI = "";
          AV76nompdf = "";
-         GXt_char1 = "";
          // These buffers hold received documents, including their state, which is shown in the
          // grid's CFERecEstado column.
          H001F6_A1EmpresaId = new long[1] ;
@@ -305,7 +304,6 @@ namespace GeneXus.Programs
          AV68extraData = new SdtWSUpgradeFacturaExtraData(context);
          AV69sobre = new SdtSobre(context);
          AV71WSUpgradeFactura = new SdtWSUpgradeFactura(context);
-         GXt_dtime2 = DateTime.MinValue;
          AV89ExcelFilename = "";
          AV90ErrorMessage = "";
          sStyleString = "";

@@ -58,13 +58,9 @@ namespace GeneXus.Programs
             AssignAttri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
             AV80FECabIdFiltro = (long)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("FECABID"), "."));
             AssignAttri("", false, "AV80FECabIdFiltro", StringUtil.LTrimStr( AV80FECabIdFiltro, 15, 0));
-            GXt_char1 = AV18FECabEstadoFactura;
-            new convcharadominiochar(context ).execute(  StringUtil.Substring( AV67WebSessionWWFacElec.Get("ESTADO"), 1, 2), out  GXt_char1) ;
-            AV18FECabEstadoFactura = GXt_char1;
+            new convcharadominiochar(context ).execute(  StringUtil.Substring( AV67WebSessionWWFacElec.Get("ESTADO"), 1, 2), out  AV18FECabEstadoFactura) ;
             AssignAttri("", false, "AV18FECabEstadoFactura", AV18FECabEstadoFactura);
-            GXt_char1 = AV57FEEstadoEntreEmpresas;
-            new convcharadominiochar(context ).execute(  StringUtil.Substring( AV67WebSessionWWFacElec.Get("ESTADOEE"), 1, 2), out  GXt_char1) ;
-            AV57FEEstadoEntreEmpresas = GXt_char1;
+            new convcharadominiochar(context ).execute(  StringUtil.Substring( AV67WebSessionWWFacElec.Get("ESTADOEE"), 1, 2), out  AV57FEEstadoEntreEmpresas) ;
             AssignAttri("", false, "AV57FEEstadoEntreEmpresas", AV57FEEstadoEntreEmpresas);
             AV14FEIDDocTipoCFE = (short)(NumberUtil.Val( AV67WebSessionWWFacElec.Get("TIPOCFE"), "."));
             AssignAttri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrimStr( AV14FEIDDocTipoCFE, 3, 0));
@@ -82,8 +78,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXt_dtime2 = DateTimeUtil.ResetTime( Gx_date);
-            AV26FEFechaAltaIni = DateTimeUtil.ResetTime( DateTimeUtil.TAdd( GXt_dtime2, -1296000));
+            AV26FEFechaAltaIni = DateTimeUtil.ResetTime( DateTimeUtil.TAdd( DateTimeUtil.ResetTime( Gx_date), -1296000));
             AssignAttri("", false, "AV26FEFechaAltaIni", context.localUtil.Format(AV26FEFechaAltaIni, "99/99/99"));
             AV27FEFechaAltaFin = Gx_date;
             AssignAttri("", false, "AV27FEFechaAltaFin", context.localUtil.Format(AV27FEFechaAltaFin, "99/99/99"));
@@ -196,9 +191,7 @@ namespace GeneXus.Programs
       {
          /* 'GenerarCFE' Routine */
          new prcdebug(context ).execute(  "INVOCANDO FIRMADOR") ;
-         GXt_char1 = AV28outFECabEstadoFactura;
-         new procesarcfe(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  GXt_char1) ;
-         AV28outFECabEstadoFactura = GXt_char1;
+         new procesarcfe(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  AV28outFECabEstadoFactura) ;
       }
 
       protected void E211F2( )
@@ -206,9 +199,7 @@ namespace GeneXus.Programs
          /* 'GenerarSobre' Routine */
          if ( StringUtil.StrCmp(A103FECabEstadoFactura, "FS") == 0 )
          {
-            GXt_int3 = AV22sobreId;
-            new prcgenerarsobre(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  GXt_int3) ;
-            AV22sobreId = GXt_int3;
+            new prcgenerarsobre(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  AV22sobreId) ;
             context.CommitDataStores("WWFacturaElectronica");
          }
          else if ( StringUtil.StrCmp(A103FECabEstadoFactura, "PS") == 0 )
@@ -226,9 +217,7 @@ namespace GeneXus.Programs
          /* 'GenerarSobreEE' Routine */
          if ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "FS") == 0 )
          {
-            GXt_int3 = AV51sobreEEId;
-            new prcgenerarsobreee(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  GXt_int3) ;
-            AV51sobreEEId = GXt_int3;
+            new prcgenerarsobreee(context ).execute(  A1EmpresaId,  A2FEFechaAlta,  A3FECabId, out  AV51sobreEEId) ;
             context.CommitDataStores("WWFacturaElectronica");
          }
          else if ( StringUtil.StrCmp(A232FEEstadoEntreEmpresas, "PS") == 0 )

@@ -349,7 +349,6 @@ namespace GeneXus.Programs {
       private long A236SobreEEId ;
       private long AV22sobreId ;
       private long AV51sobreEEId ;
-      private long GXt_int3 ;
       /// <summary>
       /// CFERec numbers are long, while A6FEIDDocNro and AV16FEIDDocNro are int. Comparing the two
       /// widens the int, and a CFERec number above 2147483647 has no int counterpart.
@@ -465,7 +464,6 @@ namespace GeneXus.Programs {
       private string edtavEnviarcorreo_Tooltiptext ;
       private string edtavImprimir_Linktarget ;
       private string AV76nompdf ;
-      private string GXt_char1 ;
       private string edtavImprimir_Link ;
       private string sStyleString ;
       private string tblTable_Internalname ;
@@ -579,7 +577,6 @@ namespace GeneXus.Programs {
       private string edtavSubfefacturaidunico_Jsonclick ;
       private string edtavEnviarpdf_Jsonclick ;
       private DateTime A199SobreConsultaFechaHora ;
-      private DateTime GXt_dtime2 ;
       /// <summary>
       /// The date range ends are DateTime values and can never be null. An end that was never
       /// assigned holds DateTime.MinValue.
